@@ -174,9 +174,9 @@ namespace Valneria
         public static DataRow[] HaeTuotteet(string tuotteetHakuehto, bool sortByName)
         {
             ValneriaDBDataSetCE TvDBDataSetCE = new ValneriaDBDataSetCE();
-            ValneriaDBDataSetCETableAdapters.TuoteTableAdapter TuoteHakeva = new ValneriaDBDataSetCETableAdapters.TuoteTableAdapter();
+            ValneriaDBDataSetCETableAdapters.Tuote_KaikkiTableAdapter TuoteHakeva = new ValneriaDBDataSetCETableAdapters.Tuote_KaikkiTableAdapter();
 
-            TuoteHakeva.FillByFullinfo(TvDBDataSetCE.Tuote);
+            TuoteHakeva.Fill(TvDBDataSetCE.Tuote_Kaikki);
 
             //Haetaan tuotteet tuotteetHakuehto mukaan
             //sortByName kertoo onko järjestys suhteessa tuotteen nimeen

@@ -1,0 +1,37 @@
+-- Valneria Tuotevirtakirjanpito: the schema of ValneriaDB40.sdf with its seed rows (SQL Server Compact 4.0).
+-- A new empty database is made by running these statements in order, one per semicolon.
+CREATE TABLE Asetus (AsetusID int IDENTITY (1,1) NOT NULL PRIMARY KEY, Nimi nvarchar(100), Arvo nvarchar(100), Tyyppi nvarchar(50), Oletus nvarchar(100));
+CREATE TABLE Perustiedot (PerustiedotID int IDENTITY (1,1) NOT NULL PRIMARY KEY, Etunimi nvarchar(100), Sukunimi nvarchar(100), Katuosoite1 nvarchar(250), Katuosoite2 nvarchar(250), Postinumero nvarchar(10), Postitoimipaikka nvarchar(100), Tila nvarchar(50) NOT NULL, Luomurekisterinumero nvarchar(50), Tuotantosuunta bit NOT NULL);
+CREATE TABLE Kausi (KausiID int IDENTITY (1,1) NOT NULL PRIMARY KEY, Alku datetime NOT NULL, Loppu datetime NOT NULL);
+CREATE TABLE Yksikot (YksikkoID int IDENTITY (1,1) NOT NULL PRIMARY KEY, Selite nvarchar(50), Lyhenne nvarchar(20));
+CREATE TABLE Tuotekansiot (KansioID int IDENTITY (0,1) NOT NULL PRIMARY KEY, KansioNimi nvarchar(100) NOT NULL, KansioParent int NOT NULL DEFAULT 0);
+CREATE TABLE Varastopaikat (VarastopaikkaID bigint IDENTITY (0,1) NOT NULL PRIMARY KEY, VarastopaikkaNimi nvarchar(100), VarastopaikkaKuvaus nvarchar(250));
+CREATE TABLE Tuote (TuoteID int IDENTITY (1,1) NOT NULL PRIMARY KEY, Nimi nvarchar(100) NOT NULL, YksikkoID int NOT NULL REFERENCES Yksikot (YksikkoID), Vaihe nvarchar(50), Tila bit NOT NULL, Tarkenne nvarchar(250), KansioID int NOT NULL DEFAULT 0);
+CREATE TABLE Kausi_Tuote (KausiID int NOT NULL, TuoteID int NOT NULL, CONSTRAINT PK_Kausi_Tuote PRIMARY KEY (KausiID, TuoteID));
+CREATE TABLE Kirjaus (KirjausID int IDENTITY (1,1) NOT NULL PRIMARY KEY, TuoteID int NOT NULL, KausiID int NOT NULL, Pvm datetime NOT NULL, Maara numeric(18,2) NOT NULL, Tosite nvarchar(100), Laji bit NOT NULL, Selite nvarchar(100), KirjausInsert datetime NOT NULL, KirjausUpdate datetime, Elaimet nvarchar(100), VarastopaikkaID bigint NOT NULL DEFAULT 0 REFERENCES Varastopaikat (VarastopaikkaID));
+INSERT INTO Asetus ([Nimi],[Arvo],[Tyyppi],[Oletus]) VALUES (N'Lisenssi', N'0123456789', '0','');
+INSERT INTO Asetus ([Nimi],[Arvo],[Tyyppi],[Oletus]) VALUES (N'Kieli', 'fi', '0','fi');
+INSERT INTO Asetus ([Nimi],[Arvo],[Tyyppi],[Oletus]) VALUES (N'Versio', '0.9.5', '','');
+INSERT INTO Yksikot (Selite, Lyhenne) VALUES (N'kilogrammaa', N'kg');
+INSERT INTO Yksikot (Selite, Lyhenne) VALUES (N'tonnia', N't');
+INSERT INTO Yksikot (Selite, Lyhenne) VALUES (N'litraa', N'l');
+INSERT INTO Yksikot (Selite, Lyhenne) VALUES (N'kappaletta', N'kpl');
+INSERT INTO Yksikot (Selite, Lyhenne) VALUES (N'kuutiometriä', N'm3');
+INSERT INTO Yksikot (Selite, Lyhenne) VALUES (N'grammaa', N'g');
+INSERT INTO Yksikot (Selite, Lyhenne) VALUES (N'säkkiä', N'säkki');
+INSERT INTO Yksikot (Selite, Lyhenne) VALUES (N'hehtolitraa', N'hl');
+INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Päätaso','0');
+INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Kalkitusaineet','0');
+INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Kasvualustat','0');
+INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Lannoitteet (epäorgaaniset)','0');
+INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Lannoitteet (orgaaniset)','0');
+INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Maanparannusaineet','0');
+INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Mikrobivalmisteet','0');
+INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Rehu','1');
+INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Rehun lisäaineet','1');
+INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Siemenet','0');
+INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Säilöntäaineet','0');
+INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Taimet','0');
+INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Torjunta-aineet','0');
+ALTER TABLE Tuotekansiot ALTER COLUMN KansioID IDENTITY (100,1);
+INSERT INTO Varastopaikat (VarastopaikkaNimi, VarastopaikkaKuvaus) VALUES (N'',N'');
