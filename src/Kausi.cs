@@ -130,7 +130,7 @@ namespace Valneria
                 // The newest period is taken as the one with the highest KausiID, which depends on
                 // IDs growing with each insert.
                 System.Data.DataRow[] kaudet = valneriaDBDataSetCE1.Kausi.Select("KausiID>-1", "KausiID DESC");
-                label1.Text = kaudet[0]["Alku"].ToString().Remove(8) + " - " + kaudet[0]["Loppu"].ToString().Remove(10);
+                label1.Text = kaudet[0]["Alku"].ToString().Remove(10) + " - " + kaudet[0]["Loppu"].ToString().Remove(10);
                 AvaaKausiBTN.Visible = false;
                 KuluvaKausiID.Text = kaudet[0][0].ToString();
                 return kaudet[0][0].ToString();

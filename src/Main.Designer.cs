@@ -31,6 +31,8 @@ namespace Valneria
             this.ohjeetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.kotisivutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripTextBox1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.näytäLisenssinTiedotToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.annaUusiLisenssinumeroToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ikkunatToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.raportitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.suljeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -192,6 +194,8 @@ namespace Valneria
             this.apuaToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.ohjeetToolStripMenuItem,
             this.kotisivutToolStripMenuItem,
+            this.näytäLisenssinTiedotToolStripMenuItem,
+            this.annaUusiLisenssinumeroToolStripMenuItem,
             this.toolStripTextBox1});
             this.apuaToolStripMenuItem.Name = "apuaToolStripMenuItem";
             this.apuaToolStripMenuItem.Size = new System.Drawing.Size(78, 20);
@@ -211,6 +215,20 @@ namespace Valneria
             this.kotisivutToolStripMenuItem.Text = "Kotisivut";
             this.kotisivutToolStripMenuItem.Click += new System.EventHandler(this.kotisivutToolStripMenuItem_Click);
             // 
+            // näytäLisenssinTiedotToolStripMenuItem
+            // 
+            this.näytäLisenssinTiedotToolStripMenuItem.Name = "näytäLisenssinTiedotToolStripMenuItem";
+            this.näytäLisenssinTiedotToolStripMenuItem.Size = new System.Drawing.Size(208, 22);
+            this.näytäLisenssinTiedotToolStripMenuItem.Text = "Näytä lisenssin tiedot";
+            this.näytäLisenssinTiedotToolStripMenuItem.Click += new System.EventHandler(this.näytäLisenssinTiedotToolStripMenuItem_Click);
+            // 
+            // annaUusiLisenssinumeroToolStripMenuItem
+            // 
+            this.annaUusiLisenssinumeroToolStripMenuItem.Name = "annaUusiLisenssinumeroToolStripMenuItem";
+            this.annaUusiLisenssinumeroToolStripMenuItem.Size = new System.Drawing.Size(208, 22);
+            this.annaUusiLisenssinumeroToolStripMenuItem.Text = "Anna uusi lisenssinumero";
+            this.annaUusiLisenssinumeroToolStripMenuItem.Click += new System.EventHandler(this.annaUusiLisenssinumeroToolStripMenuItem_Click);
+            // 
             // toolStripTextBox1
             // 
             this.toolStripTextBox1.Name = "toolStripTextBox1";
@@ -225,6 +243,7 @@ namespace Valneria
             this.ikkunatToolStripMenuItem1.Name = "ikkunatToolStripMenuItem1";
             this.ikkunatToolStripMenuItem1.Size = new System.Drawing.Size(58, 20);
             this.ikkunatToolStripMenuItem1.Text = "Ikkunat";
+            this.ikkunatToolStripMenuItem1.DropDownOpening += new System.EventHandler(this.raportit_listaan);
             // 
             // raportitToolStripMenuItem
             // 
@@ -276,6 +295,8 @@ namespace Valneria
         private System.Windows.Forms.ToolStripMenuItem tietojenTallennusToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tuoTietojaVarmuuskopiostaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolStripTextBox1;
+        private System.Windows.Forms.ToolStripMenuItem näytäLisenssinTiedotToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem annaUusiLisenssinumeroToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ikkunatToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem kotisivutToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem raportitToolStripMenuItem;

@@ -603,6 +603,7 @@ namespace Valneria
                 if (fr.GetType() == typeof(Raportit))
                 {
                     raportitToolStripMenuItem.Visible = true;
+                    break;
                 }
                 else
                 {

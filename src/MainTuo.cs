@@ -518,7 +518,7 @@ namespace Valneria
                     {
                         Poistu(table);
                     }
-                    if (s.Count > 0)
+                    else if (s.Count > 0)
                     {
 
                         int add = 0;
@@ -812,7 +812,7 @@ namespace Valneria
                     {
                         Poistu(table);
                     }
-                    if (vasatopaikkaCSV.Count > 0)
+                    else if (vasatopaikkaCSV.Count > 0)
                     {
                         int add = 1;
                         for (int i = 0; i < vasatopaikkaCSV.Count - 1; i++)
@@ -1057,7 +1057,7 @@ namespace Valneria
 
             try
             {
-                polkuTB.Text = System.IO.Path.Combine(path, dirs.GetDirectories().OrderByDescending(x => dirs.Name).Last().ToString());
+                polkuTB.Text = System.IO.Path.Combine(path, dirs.GetDirectories().OrderByDescending(x => x.Name).First().ToString());
                 
                 folderBrowserDialog1.SelectedPath = polkuTB.Text;
             }

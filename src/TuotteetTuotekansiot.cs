@@ -289,9 +289,7 @@ namespace Valneria
                         break; }
                 }
 
-                // FindString is a case-insensitive prefix match, so a name that begins any
-                // built-in folder name is also refused, e.g. "Rehu" when "Rehut" exists.
-                if (listBox2.FindString(nimiTextBox.Text) < 0 && emaarä < 0) // ei löydy lisä CBoxeista, EI löydy
+                if (listBox2.FindStringExact(nimiTextBox.Text) < 0 && emaarä < 0) // ei löydy lisä CBoxeista, EI löydy
                 {
                     try
                     {
@@ -357,7 +355,7 @@ namespace Valneria
                 
 
                 // Valmiiksi lisätyt tuotekansiot
-                if (listBox2.FindString(nimiTextBox.Text) < 0 && emaarä < 0)            //ei löydy
+                if (listBox2.FindStringExact(nimiTextBox.Text) < 0 && emaarä < 0)            //ei löydy
                 {
                     int rehukirjausInt = 0;
                     if (rehuihinCB.Checked)

@@ -170,7 +170,7 @@ namespace Valneria
                     label3.Text = "Ei voi poistaa, koska sisältää kirjauksia";
                 }
                 VarpaikkaNimiTB.Enabled = true;
-                label3.Visible = false;
+                label3.Visible = getcount > 0;
             }
         }
 

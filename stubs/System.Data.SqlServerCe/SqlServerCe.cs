@@ -288,7 +288,7 @@ namespace System.Data.SqlServerCe
         public SqlCeParameter(string name, object value) { ParameterName = name; Value = value; }
 
         public override DbType DbType { get; set; }
-        public override ParameterDirection Direction { get; set; }
+        public override ParameterDirection Direction { get; set; } = ParameterDirection.Input;
         public override bool IsNullable { get; set; }
         public override string ParameterName { get; set; }
         public override int Size { get; set; }

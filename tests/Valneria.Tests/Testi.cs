@@ -91,7 +91,7 @@ namespace Valneria.Tests
             {
                 foreach (Form ikkuna in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!ikkuna.Modal || !ikkuna.Visible || kasitellyt.Contains(ikkuna)) continue;
+                    if (!ikkuna.Modal || !ikkuna.Visible || ikkuna is Aloitus || kasitellyt.Contains(ikkuna)) continue;
                     kasitellyt.Add(ikkuna);
                     FieldInfo teksti = ikkuna.GetType().GetField("msgbox_text", Kaikki);
                     string viesti = teksti != null ? (string)teksti.GetValue(ikkuna) : ikkuna.Text;
