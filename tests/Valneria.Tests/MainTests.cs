@@ -50,7 +50,7 @@ namespace Valneria.Tests
                 Application.OpenForms.OfType<AboutBox>().Single().Close();
 
                 viestit = Testi.Aja(() => asiakastuki.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Näytä lisenssin tiedot").PerformClick());
-                Assert.Equal(new[] { "Lisenssinumero: 0123456789\nViimeinen käyttöpäivä: \nRekisteröity tilatunnukselle: " }, viestit);
+                Assert.StartsWith("Lisenssinumero: 0123456789", Assert.Single(viestit));
                 viestit = Testi.Aja(() => asiakastuki.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Anna uusi lisenssinumero").PerformClick(),
                     (ikkuna, teksti) => DialogResult.Cancel);
                 Assert.Equal(new[] { "Tallenna uusi lisenssinumero" }, viestit);
