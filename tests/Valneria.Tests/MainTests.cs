@@ -11,9 +11,7 @@ namespace Valneria.Tests
         // Main as Program starts it, on a database made from the schema in Mono's LocalApplicationData.
         public static Main Kaynnista(out System.Collections.Generic.List<string> viestit)
         {
-            string koti = Path.Combine(Path.GetTempPath(), "valneria-koti-" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", koti);
-            Testi.UusiTietokanta(Path.Combine(koti, "Valneria Tuotevirtakirjanpito"));
+            Testi.UusiKoti();
             Main main = null;
             viestit = Testi.Aja(() => { main = new Main(); main.Show(); Application.DoEvents(); });
             return main;

@@ -41,6 +41,15 @@ namespace Valneria.Tests
             return dir;
         }
 
+        // A new home for the program: Mono's LocalApplicationData (XDG_DATA_HOME) with the database in its folder.
+        public static string UusiKoti()
+        {
+            string koti = Path.Combine(Path.GetTempPath(), "valneria-koti-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", koti);
+            UusiTietokanta(Path.Combine(koti, "Valneria Tuotevirtakirjanpito"));
+            return Path.Combine(koti, "Valneria Tuotevirtakirjanpito");
+        }
+
         public static object Sql(string sql, params object[] arvot)
         {
             using (var yhteys = new SqlCeConnection(@"Data Source=|DataDirectory|\ValneriaDB40.sdf"))
