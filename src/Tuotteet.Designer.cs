@@ -58,7 +58,7 @@ namespace Valneria
             // 
             this.tuotteetDGV.AllowUserToAddRows = false;
             this.tuotteetDGV.AllowUserToDeleteRows = false;
-            this.tuotteetDGV.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
+            this.tuotteetDGV.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.tuotteetDGV.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.Muokkaa});
             this.tuotteetDGV.Location = new System.Drawing.Point(12, 42);
@@ -71,11 +71,13 @@ namespace Valneria
             // 
             // Muokkaa
             // 
+            this.Muokkaa.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
             this.Muokkaa.HeaderText = "";
             this.Muokkaa.Name = "Muokkaa";
             this.Muokkaa.ReadOnly = true;
             this.Muokkaa.Text = "Muokkaa";
             this.Muokkaa.UseColumnTextForButtonValue = true;
+            this.Muokkaa.Width = 75;
             // 
             // uusiTuoteBtn
             // 
@@ -134,6 +136,7 @@ namespace Valneria
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Tuotteet";
             this.Activated += new System.EventHandler(this.Tuotteet_Activated);
+            this.Load += new System.EventHandler(this.Tuotteet_Load);
             ((System.ComponentModel.ISupportInitialize)(this.tuotteetDGV)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -18,6 +18,11 @@ namespace Valneria
             InitializeComponent();
         }
 
+        private void Tuotteet_Load(object sender, EventArgs e)
+        {
+            Lataa();
+        }
+
         private void Tuotteet_Activated(object sender, EventArgs e)
         {
             Lataa();
@@ -69,7 +74,6 @@ namespace Valneria
             tuotteetDGV.Columns["Lyhenne"].Visible = false;
             tuotteetDGV.Columns["Selite"].HeaderText = "Yksikkö";
             tuotteetDGV.Columns["Tila"].HeaderText = "Itse tuotettu";
-            tuotteetDGV.Columns["Muokkaa"].DisplayIndex = tuotteetDGV.Columns.Count - 1;
             lkmLabel.Text = "Tuotteita: " + tuotteet.Rows.Count;
         }
 

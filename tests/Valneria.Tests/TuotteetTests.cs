@@ -15,7 +15,6 @@ namespace Valneria.Tests
             Testi.UusiTietokanta();
             tuotteet = new Tuotteet();
             tuotteet.Show();
-            tuotteet.Lataa();
         }
 
         public void Dispose()
