@@ -24,7 +24,6 @@ namespace System.Data.SqlServerCe
         internal SqliteConnection Inner;
         string connectionString = "";
 
-        public SqlCeConnection() { }
         public SqlCeConnection(string connectionString) { ConnectionString = connectionString; }
 
         public override string ConnectionString { get { return connectionString; } set { connectionString = value ?? ""; } }
@@ -96,8 +95,6 @@ namespace System.Data.SqlServerCe
         static readonly Regex Insert = new Regex(@"^\s*INSERT\s+INTO\s+\[?(\w+)\]?\s*\((.*?)\)\s*VALUES\s*\(", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         static readonly Regex ColumnLength = new Regex(@"^\s*SELECT\s+character_maximum_length\s+FROM\s+information_schema\.columns\s+WHERE\s+\(?\s*table_name\s*=\s*'(\w+)'\s*\)?\s+AND\s+\(?\s*column_name\s*=\s*'(\w+)'\s*\)?\s*$", RegexOptions.IgnoreCase);
 
-        public SqlCeCommand() { }
-        public SqlCeCommand(string commandText) { CommandText = commandText; }
         public SqlCeCommand(string commandText, SqlCeConnection connection) { CommandText = commandText; Connection = connection; }
 
         public override string CommandText { get; set; }
@@ -311,8 +308,6 @@ namespace System.Data.SqlServerCe
         }
 
         public SqlCeParameter Add(SqlCeParameter parameter) { list.Add(parameter); return parameter; }
-        public new SqlCeParameter this[int index] { get { return list[index]; } }
-        public new SqlCeParameter this[string name] { get { return list[IndexOf(name)]; } }
 
         public override int Count { get { return list.Count; } }
         public override bool IsFixedSize { get { return false; } }
