@@ -131,20 +131,18 @@ namespace Valneria.Tests
         {
             string juuri = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "ValneriaVarmuuskopiot");
             bool oli = Directory.Exists(juuri);
-            string uusin = Path.Combine(juuri, "29991231_235959"), vanhempi = Path.Combine(juuri, "29991231_235958");
-            Directory.CreateDirectory(uusin);
-            Directory.CreateDirectory(vanhempi);
+            string[] kopiot = Enumerable.Range(0, 6).Select(i => Path.Combine(juuri, "2999123" + i + "_235959")).ToArray();
+            foreach (string kopio in kopiot) Directory.CreateDirectory(kopio);
             try
             {
                 MainTuo tuo = new MainTuo();
                 tuo.Show();
-                Assert.Equal(uusin, Testi.Kentta<TextBox>(tuo, "polkuTB").Text);
+                Assert.Equal(kopiot.Last(), Testi.Kentta<TextBox>(tuo, "polkuTB").Text);
                 tuo.Close();
             }
             finally
             {
-                Directory.Delete(uusin);
-                Directory.Delete(vanhempi);
+                foreach (string kopio in kopiot) Directory.Delete(kopio);
                 if (!oli) Directory.Delete(juuri);
             }
         }
