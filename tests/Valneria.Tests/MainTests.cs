@@ -43,9 +43,6 @@ namespace Valneria.Tests
             try
             {
                 var asiakastuki = Testi.Kentta<ToolStripMenuItem>(main, "apuaToolStripMenuItem");
-                asiakastuki.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Tietoa ohjelmasta").PerformClick();
-                Assert.Single(Application.OpenForms.OfType<AboutBox>());
-                Application.OpenForms.OfType<AboutBox>().Single().Close();
 
                 viestit = Testi.Aja(() => asiakastuki.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Näytä lisenssin tiedot").PerformClick());
                 Assert.StartsWith("Lisenssinumero: 0123456789", Assert.Single(viestit));
@@ -56,9 +53,11 @@ namespace Valneria.Tests
                 var ikkunat = Testi.Kentta<ToolStripMenuItem>(main, "ikkunatToolStripMenuItem1");
                 var raportit = Testi.Kentta<ToolStripMenuItem>(main, "raportitToolStripMenuItem");
                 Testi.Klikkaa(main, "button6_Click");
+                asiakastuki.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "Tietoa ohjelmasta").PerformClick();
                 ikkunat.ShowDropDown();
                 Assert.True(raportit.Visible);
                 ikkunat.HideDropDown();
+                Application.OpenForms.OfType<AboutBox>().Single().Close();
                 Application.OpenForms.OfType<Raportit>().Single().Close();
                 ikkunat.ShowDropDown();
                 Assert.False(raportit.Visible);
