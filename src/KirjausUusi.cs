@@ -636,8 +636,8 @@ namespace Valneria
                     edKirjKansio.Text = "";
                     edKirjEl.Text="";
                     edKirjVarasto.Text="";
-                    Close();
                     this.Height = uusiGB.Height + 40;
+                    Close();
                 }
             }
             
@@ -740,6 +740,7 @@ namespace Valneria
             uusiGB.Visible = true;
             uusilajiCB.SelectedIndex = 0;
             uusiMaara.Text = "";
+            uusiSeliteCB.SelectedIndex = -1;
             uusiSeliteCB.Text = "";
             uusiTositeMO.Text = "";
             uusiElainryhma.Text = "";

@@ -12,7 +12,7 @@ namespace Valneria.Tests
 
         public KirjausTests()
         {
-            Testi.UusiTietokanta();
+            Testi.UusiKoti();
             kausi = Testi.Kausi(DateTime.Now.Year);
             Testi.Sql("INSERT INTO Varastopaikat (VarastopaikkaNimi, VarastopaikkaKuvaus) VALUES ('A', '')");
             Testi.Sql("INSERT INTO Varastopaikat (VarastopaikkaNimi, VarastopaikkaKuvaus) VALUES ('B', '')");
@@ -34,7 +34,6 @@ namespace Valneria.Tests
             Testi.Klikkaa(ikkuna, "tuoteKansiotCB_SelectionChangeCommitted");
             Testi.Kentta<ComboBox>(ikkuna, "tuoteUusiCB").SelectedIndex = 1;
             ComboBox selitteet = Testi.Kentta<ComboBox>(ikkuna, "uusiSeliteCB");
-            selitteet.SelectedIndex = -1;
             selitteet.SelectedIndex = selitteet.Items.Cast<selitteetCB>().ToList().FindIndex(s => s.Display == selite);
             Testi.Kentta<ComboBox>(ikkuna, "VarastoComboBox").Text = varasto;
             if (kohde != null) Testi.Kentta<ComboBox>(ikkuna, "kohdeCB").Text = kohde;
@@ -56,6 +55,32 @@ namespace Valneria.Tests
             Assert.Empty(Uusi("Osto", "5"));
             Assert.Empty(Uusi("Käyttö", "3"));
             Assert.Equal(new[] { "Alkuvarasto|+10|A", "Osto|+5|A", "Käyttö|-3|A" }, Kirjaukset());
+        }
+
+        [Fact]
+        public void Uusi_kirjaus_Mainin_ikkunana_tallentaa_oston_ja_sulkeutuu()
+        {
+            Main main = null;
+            Testi.Aja(() => { main = new Main(); main.Show(); Application.DoEvents(); });
+            main.aktivoi_buttonit();
+            Testi.Kentta<Button>(main, "button1").PerformClick();
+            Testi.Klikkaa(main.MdiChildren.OfType<Kirjaus>().Single(), "uusiKirjausBtn_Click");
+            KirjausUusi ikkuna = main.MdiChildren.OfType<KirjausUusi>().Single();
+            Testi.Kentta<ComboBox>(ikkuna, "tuoteKansiotCB").SelectedIndex = 1;
+            Testi.Klikkaa(ikkuna, "tuoteKansiotCB_SelectionChangeCommitted");
+            Testi.Kentta<ComboBox>(ikkuna, "tuoteUusiCB").SelectedIndex = 1;
+            ComboBox selitteet = Testi.Kentta<ComboBox>(ikkuna, "uusiSeliteCB");
+            selitteet.SelectedIndex = 0;
+            Assert.Equal("Osto", selitteet.Text);
+            Assert.Equal("Lisäys", Testi.Kentta<ComboBox>(ikkuna, "uusilajiCB").Text);
+            Testi.Kentta<ComboBox>(ikkuna, "VarastoComboBox").Text = "A";
+            Testi.Kentta<TextBox>(ikkuna, "uusiMaara").Text = "5";
+
+            Assert.Empty(Testi.Aja(() => Testi.Klikkaa(ikkuna, "TallennaUusiKirjausBtn_Click")));
+            Application.DoEvents();
+            Assert.Equal(new[] { "Alkuvarasto|+10|A", "Osto|+5|A" }, Kirjaukset());
+            Assert.True(ikkuna.IsDisposed);
+            Assert.Contains(main, Application.OpenForms.Cast<Form>());
         }
 
         [Fact]
