@@ -573,7 +573,8 @@ namespace Valneria
         {
             if (_Maintuo.ShowDialog(this) == DialogResult.OK)
             {
-                // After a restore, the licence check and the button state are recomputed.
+                // After a restore, the licence check and the button state are recomputed as at the start.
+                sulje_buttonit();
                 OnloadToiminallisuus();
             }
         }

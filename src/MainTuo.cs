@@ -114,7 +114,7 @@ namespace Valneria
                         progressBar1.Value = 100;
 
                         MessageBox.Show("Palautus valmis");
-                        
+                        DialogResult = DialogResult.OK;
                     }
                 }
                 else
@@ -225,6 +225,7 @@ namespace Valneria
                 polkuBtn.Enabled = false;
 
                 MessageBox.Show("Palautus valmis");
+                DialogResult = DialogResult.OK;
             }
             else
             {
@@ -1044,6 +1045,8 @@ namespace Valneria
         /// 
         private void MainTuo_Load(object sender, EventArgs e)
         {
+            // Main shows the same window each time: only a restore made this time answers OK.
+            DialogResult = DialogResult.None;
             SuljeBtn.Visible = true;
             label2.Text = "Varmuuskopion palauttaminen poistaa olemassa olevat tiedot ja tekee \r\nne uudelleen. Toiminto on peruuttamaton!";
 

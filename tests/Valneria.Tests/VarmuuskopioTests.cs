@@ -78,6 +78,32 @@ namespace Valneria.Tests
         }
 
         [Fact]
+        public void Palautus_Mainin_valikosta_ajaa_lisenssin_tarkistuksen_uudelleen()
+        {
+            Perustiedot("Silloin", "123456789");
+            string kansio = Kansio();
+            File.Copy(Path.Combine(kanta, "ValneriaDB40.sdf"), Path.Combine(kansio, "ValneriaDB40.sdf.bak"));
+            Main main = null;
+            Testi.Aja(() => { main = new Main(); main.Show(); Application.DoEvents(); });
+            main.MdiChildren.OfType<Perustiedot>().Single().Close();
+            main.aktivoi_buttonit();
+
+            var viestit = Testi.Aja(() => Testi.Kentta<ToolStripMenuItem>(main, "tuoTietojaVarmuuskopiostaToolStripMenuItem").PerformClick(), (ikkuna, teksti) =>
+            {
+                if (!(ikkuna is MainTuo)) return DialogResult.Yes;
+                Testi.Kentta<TextBox>(ikkuna, "polkuTB").Text = kansio;
+                ikkuna.BeginInvoke(new Action(() => Testi.Klikkaa(ikkuna, "PalautaBtn_Click")));
+                return DialogResult.None;
+            });
+            Assert.Equal("Palautus valmis", viestit.Last());
+            foreach (string nappi in new[] { "button1", "KausiMainBtn", "TuotteetMainBtn" })
+                Assert.False(Testi.Kentta<Button>(main, nappi).Enabled);
+            Assert.False(Testi.Kentta<ToolStripMenuItem>(main, "varmuuskopiointiToolStripMenuItem").Enabled);
+            Assert.Equal(0, main.MdiChildren.OfType<Perustiedot>().Single().varMoodi);
+            main.Close();
+        }
+
+        [Fact]
         public void Toisen_tilan_varmuuskopiota_ei_palauteta()
         {
             Perustiedot("Toinen", "999999999");
