@@ -3,7 +3,8 @@
 // Valneria calls, and hands the work on to SQLite through Mono.Data.Sqlite. The database file keeps
 // its .sdf name and holds SQLite. SQL CE's SQL is translated on the way: N'' literals, IDENTITY
 // columns (kept in the table __identity, never reused, reseeded by ALTER TABLE .. ALTER COLUMN ..
-// IDENTITY (seed, step)) and information_schema.columns lengths. The password is accepted and unused.
+// IDENTITY (seed, step)), ALTER COLUMN to another type (the table is made anew) and
+// information_schema.columns lengths. The password is accepted and unused.
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -90,6 +91,7 @@ namespace System.Data.SqlServerCe
         readonly SqlCeParameterCollection parameters = new SqlCeParameterCollection();
         static readonly Regex Nliteral = new Regex(@"(?<![\w'])N'");
         static readonly Regex AlterIdentity = new Regex(@"^\s*ALTER\s+TABLE\s+\[?(\w+)\]?\s+ALTER\s+COLUMN\s+\[?(\w+)\]?\s+IDENTITY\s*\(\s*(-?\d+)\s*,\s*(-?\d+)\s*\)\s*;?\s*$", RegexOptions.IgnoreCase);
+        static readonly Regex AlterType = new Regex(@"^\s*ALTER\s+TABLE\s+\[?(\w+)\]?\s+ALTER\s+COLUMN\s+\[?(\w+)\]?\s+(\w+\s*(\(\s*\d+\s*(,\s*\d+\s*)?\))?)\s*;?\s*$", RegexOptions.IgnoreCase);
         static readonly Regex CreateTable = new Regex(@"^\s*CREATE\s+TABLE\s+\[?(\w+)\]?", RegexOptions.IgnoreCase);
         static readonly Regex IdentityColumn = new Regex(@"\[?(\w+)\]?\s+(\w+)\s+IDENTITY\s*\(\s*(-?\d+)\s*,\s*(-?\d+)\s*\)", RegexOptions.IgnoreCase);
         static readonly Regex Insert = new Regex(@"^\s*INSERT\s+INTO\s+\[?(\w+)\]?\s*\((.*?)\)\s*VALUES\s*\(", RegexOptions.IgnoreCase | RegexOptions.Singleline);
@@ -149,6 +151,20 @@ namespace System.Data.SqlServerCe
             {
                 IdentityTable();
                 Scalar("INSERT OR REPLACE INTO __identity (tbl, col, next, step) VALUES (@p0, @p1, @p2, @p3)", m.Groups[1].Value, m.Groups[2].Value, long.Parse(m.Groups[3].Value), long.Parse(m.Groups[4].Value));
+                return 0;
+            }
+            m = AlterType.Match(sql);
+            if (m.Success)
+            {
+                // SQLite has no ALTER COLUMN: the table is made anew with the column's new type and its rows copied over.
+                string table = m.Groups[1].Value;
+                var schema = Open().CreateCommand();
+                schema.CommandText = "SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @p0";
+                schema.Parameters.Add(new SqliteParameter("@p0", table));
+                string create = Regex.Replace((string)schema.ExecuteScalar(), @"^(\s*CREATE\s+TABLE\s+)\[?\w+\]?", "$1[__alter]", RegexOptions.IgnoreCase);
+                create = Regex.Replace(create, @"([(,]\s*\[?" + m.Groups[2].Value + @"\]?\s+)\w+(\s*\(\s*\d+\s*(,\s*\d+\s*)?\))?", "${1}" + m.Groups[3].Value, RegexOptions.IgnoreCase);
+                foreach (string step in new[] { create, "INSERT INTO [__alter] SELECT * FROM [" + table + "]", "DROP TABLE [" + table + "]", "ALTER TABLE [__alter] RENAME TO [" + table + "]" })
+                    Scalar(step);
                 return 0;
             }
             m = CreateTable.Match(sql);

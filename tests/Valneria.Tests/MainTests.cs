@@ -8,10 +8,12 @@ namespace Valneria.Tests
 {
     public class MainTests
     {
-        // Main as Program starts it, on a database made from the schema in Mono's LocalApplicationData.
-        public static Main Kaynnista(out System.Collections.Generic.List<string> viestit)
+        // Main as Program starts it, on a database made from the schema in Mono's LocalApplicationData
+        // (and then changed by muuta).
+        public static Main Kaynnista(out System.Collections.Generic.List<string> viestit, Action muuta = null)
         {
             Testi.UusiKoti();
+            if (muuta != null) muuta();
             Main main = null;
             viestit = Testi.Aja(() => { main = new Main(); main.Show(); Application.DoEvents(); });
             return main;
@@ -33,6 +35,28 @@ namespace Valneria.Tests
                 Assert.Equal(0, main.MdiChildren.OfType<Perustiedot>().Single().varMoodi);
             }
             finally { main.Close(); }
+        }
+
+        [Fact]
+        public void Kaynnistys_korjaa_vanhan_tietokannan()
+        {
+            var viestit = new System.Collections.Generic.List<string>();
+            int tuote = 0;
+            Main main = Kaynnista(out viestit, () =>
+            {
+                Testi.Sql("DROP TABLE Tuote");
+                Testi.Sql("CREATE TABLE Tuote (TuoteID int IDENTITY (1,1) NOT NULL PRIMARY KEY, Nimi nvarchar(100) NOT NULL, YksikkoID int NOT NULL, Vaihe nvarchar(50), Tila bit NOT NULL, Tarkenne nvarchar(100), KansioID int NOT NULL DEFAULT 0)");
+                tuote = Testi.Tuote("Ohra", 0, "kevät");
+                Testi.Sql("DELETE FROM Yksikot WHERE YksikkoID = 8");
+                Testi.Sql("UPDATE Tuotekansiot SET KansioNimi = N'Taimenet' WHERE KansioNimi = N'Taimet'");
+            });
+            main.Close();
+
+            Assert.Empty(viestit);
+            Assert.Equal(250, Testi.Sql("SELECT character_maximum_length FROM information_schema.columns WHERE (table_name = 'Tuote') AND (column_name = 'Tarkenne')"));
+            Assert.Equal("kevät", Testi.Sql("SELECT Tarkenne FROM Tuote WHERE TuoteID = @p0", tuote));
+            Assert.Equal("hl", Testi.Sql("SELECT Lyhenne FROM Yksikot WHERE YksikkoID = 8"));
+            Assert.Equal(1, Convert.ToInt32(Testi.Sql("SELECT COUNT(*) FROM Tuotekansiot WHERE KansioNimi = N'Taimet'")));
         }
 
         [Fact]
