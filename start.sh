@@ -20,4 +20,5 @@ if [ ! -f "$DIR/ValneriaDB40.sdf" ]; then
         yhteys.Close();'
     mv "$DIR/ValneriaDB40.sdf.new" "$DIR/ValneriaDB40.sdf"
 fi
-exec mono "$BIN/Valneria.exe"
+# The program has no console on Windows: its standard output goes nowhere, standard error stays.
+exec mono "$BIN/Valneria.exe" > /dev/null
