@@ -161,7 +161,7 @@ namespace System.Data.SqlServerCe
                 var schema = Open().CreateCommand();
                 schema.CommandText = "SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @p0";
                 schema.Parameters.Add(new SqliteParameter("@p0", table));
-                string create = Regex.Replace((string)schema.ExecuteScalar(), @"^(\s*CREATE\s+TABLE\s+)\[?\w+\]?", "$1[__alter]", RegexOptions.IgnoreCase);
+                string create = Regex.Replace((string)schema.ExecuteScalar(), @"^(\s*CREATE\s+TABLE\s+)[\[""]?\w+[\]""]?", "$1[__alter]", RegexOptions.IgnoreCase);
                 create = Regex.Replace(create, @"([(,]\s*\[?" + m.Groups[2].Value + @"\]?\s+)\w+(\s*\(\s*\d+\s*(,\s*\d+\s*)?\))?", "${1}" + m.Groups[3].Value, RegexOptions.IgnoreCase);
                 foreach (string step in new[] { create, "INSERT INTO [__alter] SELECT * FROM [" + table + "]", "DROP TABLE [" + table + "]", "ALTER TABLE [__alter] RENAME TO [" + table + "]" })
                     Scalar(step);
