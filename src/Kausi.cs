@@ -554,8 +554,9 @@ namespace Valneria
                         "Huom! Ennen uuden kauden avaamista varmista, että:" + System.Environment.NewLine + System.Environment.NewLine + "1. Olet tehnyt KAIKKI kuluvan kauden kirjaukset " + System.Environment.NewLine + "2. Olet tehnyt varmuuskopion", 220, true, true);
                     bool keskeytetaankoTestaily = false;
                     // The negative-balance check runs before the answer is inspected, whatever the
-                    // answer. Its rows hold a location name and a TuoteID, both as strings.
-                    System.Data.DataTable keskeytetyt_varastot = Tarkista_kauden_varastopaikat(kaudet[0]["KausiID"].ToString());
+                    // answer. Its rows hold a location name and a TuoteID, both as strings. It takes
+                    // kausiID, not kaudet[0]: closing the dialog can reload the Kausi table.
+                    System.Data.DataTable keskeytetyt_varastot = Tarkista_kauden_varastopaikat(kausiID);
                     // keskeytetaankoTestaily true means no products are copied. OK continues
                     // unless the user stops at the negative-balance list, and No creates an empty
                     // period. Any other result leaves the database untouched.

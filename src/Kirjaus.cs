@@ -438,11 +438,14 @@ namespace Valneria
 
 		/// <summary>
 		/// Reloads on every activation, so changes made in the edit or new entry windows show up
-		/// when the user comes back.
+		/// when the user comes back. A message box shown by the reload activates the window again
+		/// when it closes, so the handler is off meanwhile.
 		/// </summary>
 		void Kirjaus_Activated(object sender, EventArgs e)
 		{
+			Activated -= Kirjaus_Activated;
 			OnloadToimenpiteet();
+			Activated += Kirjaus_Activated;
 			dataGridView1.Select();
 		}
 		

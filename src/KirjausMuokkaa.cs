@@ -540,8 +540,6 @@ namespace Valneria
             {
                 kausiIDLabel.Text = drkausi[0]["KausiID"].ToString();
 
-                KirjauksetDataRow = HaeKirjaukset(kausiIDLabel.Text, kausiVuosiLabel.Text, "");
-
                 DateTime alkuLyhytPmv = laskentasaannot.LyhytPmv(drkausi[0]["Alku"].ToString());
                 DateTime loppuLyhytPmv = laskentasaannot.LyhytPmv(drkausi[0]["Loppu"].ToString());
 
@@ -557,6 +555,7 @@ namespace Valneria
                     UusiPmvPicker.MaxDate = DateTime.Today;
                 }
                 kausiVuosiLabel.Text = alkuLyhytPmv.Year.ToString();
+                KirjauksetDataRow = HaeKirjaukset(kausiIDLabel.Text, kausiVuosiLabel.Text, "");
 
                 
 

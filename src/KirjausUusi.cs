@@ -405,7 +405,7 @@ namespace Valneria
             Lajit.Add(new luo_table("Lisäys", "1", "false", "", "", "", "", "", ""));
             uusilajiCB.DataSource = Lajit;
 
-            Re_label_TuoteID.Text = "";
+            Re_label_TuoteID.Text = Re_TuoteId;
 
             uusiElainryhma.Enabled = false;
             VarastoComboBox.Enabled = false;
@@ -777,8 +777,9 @@ namespace Valneria
             }
             else if (onko_eka == -1)
             {
-                // Today's month and day are placed in the season's year.
-                UusiPmvPicker.Value = new DateTime(int.Parse(kausiVuosiLabel.Text), System.DateTime.Now.Month, System.DateTime.Now.Day);
+                // Today's month and day are placed in the season's year; 29 February becomes 28
+                // February in a common year.
+                UusiPmvPicker.Value = DateTime.Today.AddYears(int.Parse(kausiVuosiLabel.Text) - DateTime.Today.Year);
                 UusiPmvPicker.Enabled = false;
                 uusilajiCB.Enabled = false;
                 uusiTositeMO.Enabled = false;

@@ -7,7 +7,7 @@ namespace Valneria.Tests
 {
     public class KausiTests
     {
-        public KausiTests() { Testi.UusiTietokanta(); }
+        public KausiTests() { Testi.UusiKoti(); }
 
         static Kausi Avaa()
         {
@@ -24,9 +24,13 @@ namespace Valneria.Tests
             Testi.Sql("INSERT INTO Kausi_Tuote (KausiID, TuoteID) VALUES (@p0, @p1)", vanha, tuote);
             Testi.Kirjaus(tuote, vanha, 10, false);
             Testi.Kirjaus(tuote, vanha, 3.5m, true);
-            Kausi ikkuna = Avaa();
+            Main main = null;
+            Testi.Aja(() => { main = new Main(); main.Show(); Application.DoEvents(); });
+            main.aktivoi_buttonit();
+            Testi.Kentta<Button>(main, "KausiMainBtn").PerformClick();
+            Kausi ikkuna = main.MdiChildren.OfType<Kausi>().Single();
             var viestit = Testi.Aja(() => Testi.Klikkaa(ikkuna, "Avaa_kausi_event"));
-            ikkuna.Close();
+            main.Close();
 
             Assert.Equal(new[] { "Uuden kauden luominen", "Uuden kauden luonti on valmis" }, viestit);
             int uusi = Convert.ToInt32(Testi.Sql("SELECT MAX(KausiID) FROM Kausi"));

@@ -84,6 +84,17 @@ namespace Valneria.Tests
         }
 
         [Fact]
+        public void Uusi_kirjaus_avautuu_edellisen_vuoden_kaudelle_myos_karkauspaivana()
+        {
+            // .ci/run also runs this with the clock at 29 February, which the season's year lacks.
+            Testi.Sql("UPDATE Kausi SET Alku = @p0, Loppu = @p1", new DateTime(DateTime.Today.Year - 1, 1, 1), new DateTime(DateTime.Today.Year - 1, 12, 31));
+            KirjausUusi ikkuna = new KirjausUusi();
+            ikkuna.Show();
+            DateTime pvm = Testi.Kentta<DateTimePicker>(ikkuna, "UusiPmvPicker").Value;
+            Assert.Equal(new[] { DateTime.Today.Year - 1, DateTime.Today.Month }, new[] { pvm.Year, pvm.Month });
+        }
+
+        [Fact]
         public void Varaston_siirto_kirjataan_kahtena_riveina()
         {
             Assert.Empty(Uusi("Varaston siirto toiseen", "4", "A", "B"));
