@@ -158,6 +158,8 @@ namespace Valneria
             }
             catch (Exception)
             {
+                // The next step opens the same connection again.
+                myConnection.Close();
                 System.Windows.Forms.MessageBox.Show("Ohjelmaa ei voitu käynnistää järjestelmävirheen vuoksi.\n\nOle hyvä ja ota yhteytta asiakastukeemme.\nIlmoittakaa meille virheen tunnus: 501");
             }
             
@@ -194,6 +196,8 @@ namespace Valneria
             }
             catch (Exception)
             {
+                // The next step opens the same connection again.
+                myConnection.Close();
                 System.Windows.Forms.MessageBox.Show("Ohjelmaa ei voitu käynnistää järjestelmävirheen vuoksi.\n\nOle hyvä ja ota yhteytta asiakastukeemme.\nIlmoittakaa meille virheen tunnus: 502");
             }
 
@@ -236,7 +240,7 @@ namespace Valneria
             }
 
            
-            // Any step whose exception skipped its Close still leaves the connection open. This
+            // An exception in the last step skips its Close and leaves the connection open. This
             // closes it.
             if (myConnection.State.Equals(ConnectionState.Open))
             {

@@ -294,7 +294,7 @@ namespace Valneria
                                     }
 
                                     int liite_id;
-                                    if (File.Exists(System.IO.Path.Combine(polku, "Varastopaikat") + ".csv"))
+                                    if (kirjausCSV[i].Length > 11)
                                     {
                                         liite_id = int.Parse(kirjausCSV[i][11].ToString());
                                     }
@@ -347,7 +347,7 @@ namespace Valneria
                                         }
 
                                         int _liite_id;
-                                        if (File.Exists(System.IO.Path.Combine(polku, "Varastopaikat") + ".csv"))
+                                        if (kirjausCSV[i].Length > 11)
                                         {
                                             _liite_id = int.Parse(kirjausCSV[i][11].ToString());
                                         }
@@ -395,7 +395,7 @@ namespace Valneria
                                     }
 
                                     int liite_id;
-                                    if (File.Exists(System.IO.Path.Combine(polku, "Varastopaikat") + ".csv"))
+                                    if (kirjausCSV[i].Length > 11)
                                     {
                                         liite_id = int.Parse(kirjausCSV[i][11].ToString());
                                     }

@@ -40,15 +40,23 @@ namespace Valneria
             }
             newPath = Path.Combine(newPath, paivays);
             // CreateDirectory also creates missing parent folders, such as the default folder on
-            // first use.
-            Directory.CreateDirectory(newPath);
+            // first use. A folder that cannot be created ends the backup with code 109.
+            try
+            {
+                Directory.CreateDirectory(newPath);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("{0} Exception caught.", ex);
+                MessageBox.Show("Tietojen kirjoittaminen tiedostoon epäonnistui.\nOle hyvä ja ota yhteytta asiakastukeemme.\nIlmoittakaa meille virheen tunnus: 109");
+                SuljeBtn.Enabled = true;
+                return;
+            }
             
             string sourcePath = Path.Combine(
                                 Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
                                              "Valneria Tuotevirtakirjanpito"), "ValneriaDB40") + ".sdf";
 
-            // The folder is created even when no database file is found, and nothing is written
-            // into it then.
             if (File.Exists(sourcePath))
             {
                 try
@@ -62,6 +70,15 @@ namespace Valneria
                     vanha_vie(newPath);
 
                 }
+            }
+            else
+            {
+                // Without the database file there is nothing to back up: the empty folder is
+                // removed and the error is shown instead of the completion message.
+                Directory.Delete(newPath);
+                MessageBox.Show("Tietojen varmuuskopioinnissa tapahtui virhe.\nOle hyvä ja ota yhteytta asiakastukeemme.\nIlmoittakaa meille virheen tunnus: 111");
+                SuljeBtn.Enabled = true;
+                return;
             }
             SuljeBtn.Enabled = true;
             BtnLuoBU.Enabled = false;

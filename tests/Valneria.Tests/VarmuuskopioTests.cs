@@ -57,6 +57,25 @@ namespace Valneria.Tests
         }
 
         [Fact]
+        public void Varmuuskopio_ilmoittaa_virheen_kun_kansiota_ei_voi_luoda_tai_tietokantaa_ei_ole()
+        {
+            MainVie vie = new MainVie();
+            vie.Show();
+            Testi.Kentta<TextBox>(vie, "polkuTB").Text = "/proc";
+            Assert.Equal(new[] { "Tietojen kirjoittaminen tiedostoon epäonnistui.\nOle hyvä ja ota yhteytta asiakastukeemme.\nIlmoittakaa meille virheen tunnus: 109" },
+                Testi.Aja(() => Testi.Klikkaa(vie, "BtnLuoBU_Click")));
+            Assert.True(Testi.Kentta<Button>(vie, "SuljeBtn").Enabled);
+
+            string kansio = Kansio();
+            Testi.Kentta<TextBox>(vie, "polkuTB").Text = kansio;
+            File.Delete(Path.Combine(kanta, "ValneriaDB40.sdf"));
+            Assert.Equal(new[] { "Tietojen varmuuskopioinnissa tapahtui virhe.\nOle hyvä ja ota yhteytta asiakastukeemme.\nIlmoittakaa meille virheen tunnus: 111" },
+                Testi.Aja(() => Testi.Klikkaa(vie, "BtnLuoBU_Click")));
+            Assert.Empty(Directory.GetDirectories(kansio));
+            vie.Close();
+        }
+
+        [Fact]
         public void Nopea_palautus_tuo_kaudet_tuotteet_ja_kirjaukset_ja_pitaa_nykyiset_perustiedot_ja_lisenssin()
         {
             Perustiedot("Silloin", "123456789");
@@ -127,15 +146,18 @@ namespace Valneria.Tests
             File.WriteAllText(Path.Combine(kansio, "Varastopaikat.csv"), "1|Siilo|" + loppu);
             File.WriteAllText(Path.Combine(kansio, "Tuote.csv"), "1|Ohra|8|luomu|True||100" + loppu);
             File.WriteAllText(Path.Combine(kansio, "Kausi_Tuote.csv"), "1|1" + loppu);
-            File.WriteAllText(Path.Combine(kansio, "Kirjaus.csv"), "1|1|1|02.01.2024 0.00.00|10,5||False|Osto|02.01.2024 0.00.00|02.01.2024 0.00.00||1" + loppu);
+            // The second entry comes from a version without storage locations: it has no column 11.
+            File.WriteAllText(Path.Combine(kansio, "Kirjaus.csv"), "1|1|1|02.01.2024 0.00.00|10,5||False|Osto|02.01.2024 0.00.00|02.01.2024 0.00.00||1\r\n"
+                + "2|1|1|03.01.2024 0.00.00|2||False|Osto|03.01.2024 0.00.00|03.01.2024 0.00.00|" + loppu);
 
             Assert.Equal("Palautus valmis", Palauta(kansio).Last());
             var ds = new ValneriaDBDataSetCE();
             new ValneriaDBDataSetCETableAdapters.Tuote_KaikkiTableAdapter().Fill(ds.Tuote_Kaikki);
             Assert.Equal("Ohra|hehtolitraa|Oma kansio|True", string.Join("|", ds.Tuote_Kaikki.Select().Select(r => r["Nimi"] + "|" + r["Selite"] + "|" + r["Tuotekansio"] + "|" + r["Tila"])));
             Assert.Equal(1, Convert.ToInt32(Testi.Sql("SELECT COUNT(*) FROM Kausi_Tuote WHERE KausiID = 1 AND TuoteID = 1")));
-            var kirjaus = new ValneriaDBDataSetCETableAdapters.KirjausTableAdapter().Kirjaus_raporttiin().Rows.Cast<System.Data.DataRow>().Single();
+            var kirjaus = new ValneriaDBDataSetCETableAdapters.KirjausTableAdapter().Kirjaus_raporttiin().Select("KirjausID = 1").Single();
             Assert.Equal("10,5|Siilo|" + new DateTime(2024, 1, 2), kirjaus["Maara"] + "|" + kirjaus["Varastopaikka"] + "|" + kirjaus["Pvm"]);
+            Assert.Equal(0L, Testi.Sql("SELECT VarastopaikkaID FROM Kirjaus WHERE KirjausID = 2 AND Maara = 2"));
             Assert.Equal(new DateTime(2024, 1, 1), Testi.Sql("SELECT Alku FROM Kausi WHERE KausiID = 1"));
         }
 
