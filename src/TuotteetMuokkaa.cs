@@ -696,7 +696,7 @@ namespace Valneria
             // 
             // PoistaBtn
             // 
-            this.PoistaBtn.DialogResult = DialogResult.OK;
+            this.PoistaBtn.DialogResult = DialogResult.None;
             this.PoistaBtn.Image = Valneria.Properties.Resources.delete16;
             this.PoistaBtn.ImageAlign = ContentAlignment.MiddleLeft;
             this.PoistaBtn.Location = new Point(136, 251);

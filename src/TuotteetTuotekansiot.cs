@@ -471,7 +471,7 @@ namespace Valneria
 
             if (poistaBtn.Enabled)    // normi toiminto
             {
-                ToolTip toolTipPoisto = new ToolTip();
+                ToolTip toolTipPoisto = new ToolTip(components);
 
                 //Create the ToolTip. add in application.
                 toolTipPoisto.SetToolTip(this.poistaBtn, "Poista tuotekansio");
