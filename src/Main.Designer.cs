@@ -30,7 +30,7 @@ namespace Valneria
             this.apuaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ohjeetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.kotisivutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripTextBox1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.infoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.näytäLisenssinTiedotToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.annaUusiLisenssinumeroToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.ikkunatToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -196,7 +196,7 @@ namespace Valneria
             this.kotisivutToolStripMenuItem,
             this.näytäLisenssinTiedotToolStripMenuItem,
             this.annaUusiLisenssinumeroToolStripMenuItem,
-            this.toolStripTextBox1});
+            this.infoToolStripMenuItem});
             this.apuaToolStripMenuItem.Name = "apuaToolStripMenuItem";
             this.apuaToolStripMenuItem.Size = new System.Drawing.Size(78, 20);
             this.apuaToolStripMenuItem.Text = "Asiakastuki";
@@ -229,12 +229,12 @@ namespace Valneria
             this.annaUusiLisenssinumeroToolStripMenuItem.Text = "Anna uusi lisenssinumero";
             this.annaUusiLisenssinumeroToolStripMenuItem.Click += new System.EventHandler(this.annaUusiLisenssinumeroToolStripMenuItem_Click);
             // 
-            // toolStripTextBox1
+            // infoToolStripMenuItem
             // 
-            this.toolStripTextBox1.Name = "toolStripTextBox1";
-            this.toolStripTextBox1.Size = new System.Drawing.Size(168, 22);
-            this.toolStripTextBox1.Text = "Tietoa ohjelmasta";
-            this.toolStripTextBox1.Click += new System.EventHandler(this.infoToolStripMenuItem_Click);
+            this.infoToolStripMenuItem.Name = "infoToolStripMenuItem";
+            this.infoToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
+            this.infoToolStripMenuItem.Text = "Tietoa ohjelmasta";
+            this.infoToolStripMenuItem.Click += new System.EventHandler(this.infoToolStripMenuItem_Click);
             // 
             // ikkunatToolStripMenuItem1
             // 
@@ -294,7 +294,7 @@ namespace Valneria
         private System.Windows.Forms.ToolStripMenuItem varmuuskopiointiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tietojenTallennusToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tuoTietojaVarmuuskopiostaToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripTextBox1;
+        private System.Windows.Forms.ToolStripMenuItem infoToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem näytäLisenssinTiedotToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem annaUusiLisenssinumeroToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem ikkunatToolStripMenuItem1;
