@@ -36,11 +36,11 @@ namespace Valneria
             // Varmuuskopion palauttaminen tyhjentää kaikki tiedot ennen palautusta.
             if (MessageBox.Show("Oletko varma, että haluat jatkaa?\nVarmuuskopion palauttaminen tyhjentää kaikki tiedot\nennen palautusta.", "Vahvista", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                string csvol = System.IO.Path.Combine(polkuTB.Text, "ValneriaDB40.sdf") + ".bak";
-                if (File.Exists(csvol))
+                string varmuuskopio = System.IO.Path.Combine(polkuTB.Text, "ValneriaDB40.sdf") + ".bak";
+                if (File.Exists(varmuuskopio))
                 {
                     bool tarkistatunnus = false;
-                    SqlCeConnection testconection = new SqlCeConnection("Data Source=" + csvol + ";Password=YOUR_DB_PASSWORD");
+                    SqlCeConnection testconection = new SqlCeConnection("Data Source=" + varmuuskopio + ";Password=YOUR_DB_PASSWORD");
                     testconection.Open();
                     SqlCeDataReader tarkistaTunnusreader = new SqlCeCommand("SELECT Tila FROM Perustiedot WHERE (PerustiedotID = '1')", testconection).ExecuteReader();
                     while (tarkistaTunnusreader.Read())
@@ -66,11 +66,10 @@ namespace Valneria
                         Valneria.ValneriaDBDataSetCETableAdapters.PerustiedotTableAdapter perustiedotTableAdapter = new ValneriaDBDataSetCETableAdapters.PerustiedotTableAdapter();
                         perustiedotTableAdapter.Fill(dataset.Perustiedot);
                         DataRow[] perustiedotRow = dataset.Perustiedot.Select("PerustiedotID = '1'");
-                        Valneria.ValneriaDBDataSetCETableAdapters.AsetusTableAdapter asetusTableAdapter = new ValneriaDBDataSetCETableAdapters.AsetusTableAdapter();
 
 
                         string dbpol = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Valneria Tuotevirtakirjanpito");
-                        File.Copy(csvol, System.IO.Path.Combine(dbpol, "ValneriaDB40.sdf"), true);
+                        File.Copy(varmuuskopio, System.IO.Path.Combine(dbpol, "ValneriaDB40.sdf"), true);
 
                         ValneriaDBDataSetCETableAdapters.AsetusTableAdapter at = new ValneriaDBDataSetCETableAdapters.AsetusTableAdapter();
                         Insert_data_asetus(at, "Asetus", "120");
@@ -263,51 +262,51 @@ namespace Valneria
                                 if ((i + add).ToString() == kirjausCSV[i][0].ToString())
                                 {
 
-                                    int tuoteid = int.Parse(kirjausCSV[i][2].ToString());
-                                    int varastopaikka = int.Parse(kirjausCSV[i][1].ToString());
-                                    bool tulli = bool.Parse(kirjausCSV[i][6].ToString());
+                                    int kausiid = int.Parse(kirjausCSV[i][2].ToString());
+                                    int tuoteid = int.Parse(kirjausCSV[i][1].ToString());
+                                    bool laji = bool.Parse(kirjausCSV[i][6].ToString());
                                     decimal maara = decimal.Parse(kirjausCSV[i][4].ToString());
-                                    string yksikko = kirjausCSV[i][5].ToString();
-                                    string tuotantoaineen_nimi = kirjausCSV[i][7].ToString();
+                                    string tosite = kirjausCSV[i][5].ToString();
+                                    string selite = kirjausCSV[i][7].ToString();
                                     DateTime pmv = laskentasaannot.LyhytPmv(kirjausCSV[i][3].ToString());
-                                    DateTime tilityspmv = laskentasaannot.LyhytPmv(kirjausCSV[i][8].ToString());
+                                    DateTime insertpmv = laskentasaannot.LyhytPmv(kirjausCSV[i][8].ToString());
 
-                                    DateTime kirjauspmv;
+                                    DateTime updatepmv;
                                     try
                                     {
-                                        kirjauspmv = laskentasaannot.LyhytPmv(kirjausCSV[i][9].ToString());
+                                        updatepmv = laskentasaannot.LyhytPmv(kirjausCSV[i][9].ToString());
                                     }
                                     catch (Exception)
                                     {
-                                        kirjauspmv = DateTime.Now;
+                                        updatepmv = DateTime.Now;
                                     }
 
-                                    string filename;
+                                    string elaimet;
                                     try
                                     {
 
-                                        filename = kirjausCSV[i][10].ToString();
+                                        elaimet = kirjausCSV[i][10].ToString();
                                     }
                                     catch (Exception)
                                     {
-                                        filename = "";
+                                        elaimet = "";
                                     }
 
-                                    int liite_id;
+                                    int varastopaikka;
                                     if (kirjausCSV[i].Length > 11)
                                     {
-                                        liite_id = int.Parse(kirjausCSV[i][11].ToString());
+                                        varastopaikka = int.Parse(kirjausCSV[i][11].ToString());
                                     }
                                     else
                                     {
-                                        liite_id = 0;
+                                        varastopaikka = 0;
                                     }
 
                                     
 
 
 
-                                    ta.Insert(varastopaikka, tuoteid, pmv, maara, yksikko, tulli, tuotantoaineen_nimi, tilityspmv, kirjauspmv, filename, liite_id);
+                                    ta.Insert(tuoteid, kausiid, pmv, maara, tosite, laji, selite, insertpmv, updatepmv, elaimet, varastopaikka);
 
                                 }
                                 else
@@ -316,95 +315,95 @@ namespace Valneria
 
                                     for (int a = 0; a < notsame; a++)
                                     {
-                                        int _tuoteid = int.Parse(kirjausCSV[i][2].ToString());
-                                        int _varastopaikka = int.Parse(kirjausCSV[i][1].ToString());
-                                        bool _tulli = bool.Parse(kirjausCSV[i][6].ToString());
+                                        int _kausiid = int.Parse(kirjausCSV[i][2].ToString());
+                                        int _tuoteid = int.Parse(kirjausCSV[i][1].ToString());
+                                        bool _laji = bool.Parse(kirjausCSV[i][6].ToString());
                                         decimal _maara = decimal.Parse(kirjausCSV[i][4].ToString());
-                                        string _yksikko = kirjausCSV[i][5].ToString();
-                                        string _tuotantoaineen_nimi = kirjausCSV[i][7].ToString();
+                                        string _tosite = kirjausCSV[i][5].ToString();
+                                        string _selite = kirjausCSV[i][7].ToString();
                                         DateTime _pmv = laskentasaannot.LyhytPmv(kirjausCSV[i][3].ToString());
-                                        DateTime _tilityspmv = laskentasaannot.LyhytPmv(kirjausCSV[i][8].ToString());
+                                        DateTime _insertpmv = laskentasaannot.LyhytPmv(kirjausCSV[i][8].ToString());
 
-                                        DateTime _kirjauspmv;
+                                        DateTime _updatepmv;
                                         try
                                         {
-                                            _kirjauspmv = laskentasaannot.LyhytPmv(kirjausCSV[i][9].ToString());
+                                            _updatepmv = laskentasaannot.LyhytPmv(kirjausCSV[i][9].ToString());
                                         }
                                         catch (Exception)
                                         {
-                                            _kirjauspmv = DateTime.Now;
+                                            _updatepmv = DateTime.Now;
                                         }
 
-                                        string _filename;
+                                        string _elaimet;
                                         try
                                         {
 
-                                            _filename = kirjausCSV[i][10].ToString();
+                                            _elaimet = kirjausCSV[i][10].ToString();
                                         }
                                         catch (Exception)
                                         {
-                                            _filename = "";
+                                            _elaimet = "";
                                         }
 
-                                        int _liite_id;
+                                        int _varastopaikka;
                                         if (kirjausCSV[i].Length > 11)
                                         {
-                                            _liite_id = int.Parse(kirjausCSV[i][11].ToString());
+                                            _varastopaikka = int.Parse(kirjausCSV[i][11].ToString());
                                         }
                                         else
                                         {
-                                            _liite_id = 0;
+                                            _varastopaikka = 0;
                                         }
 
 
-                                        ta.Insert(_varastopaikka, _tuoteid, _pmv, _maara, _yksikko, _tulli, _tuotantoaineen_nimi, _tilityspmv, _kirjauspmv, _filename, _liite_id);
+                                        ta.Insert(_tuoteid, _kausiid, _pmv, _maara, _tosite, _laji, _selite, _insertpmv, _updatepmv, _elaimet, _varastopaikka);
 
                                         //poista 
                                         ta.Delete(i + add);
                                         add++;
                                     }
 
-                                    int tuoteid = int.Parse(kirjausCSV[i][2].ToString());
-                                    int varastopaikka = int.Parse(kirjausCSV[i][1].ToString());
-                                    bool tulli = bool.Parse(kirjausCSV[i][6].ToString());
+                                    int kausiid = int.Parse(kirjausCSV[i][2].ToString());
+                                    int tuoteid = int.Parse(kirjausCSV[i][1].ToString());
+                                    bool laji = bool.Parse(kirjausCSV[i][6].ToString());
                                     decimal maara = decimal.Parse(kirjausCSV[i][4].ToString());
-                                    string yksikko = kirjausCSV[i][5].ToString();
-                                    string tuotantoaineen_nimi = kirjausCSV[i][7].ToString();
+                                    string tosite = kirjausCSV[i][5].ToString();
+                                    string selite = kirjausCSV[i][7].ToString();
                                     DateTime pmv = laskentasaannot.LyhytPmv(kirjausCSV[i][3].ToString());
-                                    DateTime tilityspmv = laskentasaannot.LyhytPmv(kirjausCSV[i][8].ToString());
+                                    DateTime insertpmv = laskentasaannot.LyhytPmv(kirjausCSV[i][8].ToString());
 
-                                    DateTime kirjauspmv;
+                                    DateTime updatepmv;
                                     try
                                     {
-                                        kirjauspmv = laskentasaannot.LyhytPmv(kirjausCSV[i][9].ToString());
+                                        updatepmv = laskentasaannot.LyhytPmv(kirjausCSV[i][9].ToString());
                                     }
                                     catch (Exception)
                                     {
-                                        kirjauspmv = DateTime.Now;
+                                        updatepmv = DateTime.Now;
                                     }
 
-                                    string filename;
+                                    string elaimet;
                                     try
                                     {
 
-                                        filename = kirjausCSV[i][10].ToString();
+                                        elaimet = kirjausCSV[i][10].ToString();
                                     }
                                     catch (Exception)
                                     {
-                                        filename = "";
+                                        elaimet = "";
                                     }
 
-                                    int liite_id;
+                                    int varastopaikka;
                                     if (kirjausCSV[i].Length > 11)
                                     {
-                                        liite_id = int.Parse(kirjausCSV[i][11].ToString());
+                                        varastopaikka = int.Parse(kirjausCSV[i][11].ToString());
                                     }
                                     else
                                     {
-                                        liite_id = 0;
+                                        varastopaikka = 0;
                                     }
 
-                                    ta.Insert(varastopaikka, tuoteid, pmv, maara, yksikko, tulli, tuotantoaineen_nimi, tilityspmv, kirjauspmv, filename, liite_id);
+                                    ta.Insert(tuoteid, kausiid, pmv, maara, tosite, laji, selite, insertpmv, updatepmv, elaimet, varastopaikka);
                                 }
 
 
@@ -446,10 +445,10 @@ namespace Valneria
                         {
                             for (int i = 0; i < kausiCSV.Count - 1; i++)
                             {
-                                int tuote = int.Parse(kausiCSV[i][0].ToString());
-                                int kausi = int.Parse(kausiCSV[i][1].ToString());
+                                int kausi = int.Parse(kausiCSV[i][0].ToString());
+                                int tuote = int.Parse(kausiCSV[i][1].ToString());
 
-                                ta.Insert(tuote, kausi);
+                                ta.Insert(kausi, tuote);
                             }
                         }
                     }
@@ -480,30 +479,30 @@ namespace Valneria
 
 
 
-            SqlCeCommand Reader3 = new SqlCeCommand("SELECT * FROM " + table + " WHERE (KansioID <13)", dataConnection);
-            int laskuri = Reader3.ExecuteNonQuery();
+            SqlCeCommand command = new SqlCeCommand("SELECT * FROM " + table + " WHERE (KansioID <13)", dataConnection);
+            int laskuri = command.ExecuteNonQuery();
             if (laskuri == 13)
             {
                 dataConnection.Close();
             }
             else
             {
-                Reader3.CommandText = "DELETE FROM Tuotekansiot WHERE (KansioID<100)"; Reader3.ExecuteNonQuery();
-                Reader3.CommandText = "ALTER TABLE  " + table + " ALTER COLUMN KansioID IDENTITY (0,1)"; Reader3.ExecuteNonQuery();
-                Reader3.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Päätaso','0')"; Reader3.ExecuteNonQuery();
-                Reader3.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Kalkitusaineet','0')"; Reader3.ExecuteNonQuery();
-                Reader3.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Kasvualustat','0')"; Reader3.ExecuteNonQuery();
-                Reader3.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Lannoitteet (epäorgaaniset)','0')"; Reader3.ExecuteNonQuery();
-                Reader3.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Lannoitteet (orgaaniset)','0')"; Reader3.ExecuteNonQuery();
-                Reader3.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Maanparannusaineet','0')"; Reader3.ExecuteNonQuery();
-                Reader3.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Mikrobivalmisteet','0')"; Reader3.ExecuteNonQuery();
-                Reader3.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Rehu','1')"; Reader3.ExecuteNonQuery();
-                Reader3.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Rehun lisäaineet','1')"; Reader3.ExecuteNonQuery();
-                Reader3.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Siemenet','0')"; Reader3.ExecuteNonQuery();
-                Reader3.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Säilöntäaineet','0')"; Reader3.ExecuteNonQuery();
-                Reader3.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Taimet','0')"; Reader3.ExecuteNonQuery();
-                Reader3.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Torjunta-aineet','0')"; Reader3.ExecuteNonQuery();
-                Reader3.CommandText = "ALTER TABLE  " + table + " ALTER COLUMN KansioID IDENTITY (100,1)"; Reader3.ExecuteNonQuery();
+                command.CommandText = "DELETE FROM Tuotekansiot WHERE (KansioID<100)"; command.ExecuteNonQuery();
+                command.CommandText = "ALTER TABLE  " + table + " ALTER COLUMN KansioID IDENTITY (0,1)"; command.ExecuteNonQuery();
+                command.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Päätaso','0')"; command.ExecuteNonQuery();
+                command.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Kalkitusaineet','0')"; command.ExecuteNonQuery();
+                command.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Kasvualustat','0')"; command.ExecuteNonQuery();
+                command.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Lannoitteet (epäorgaaniset)','0')"; command.ExecuteNonQuery();
+                command.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Lannoitteet (orgaaniset)','0')"; command.ExecuteNonQuery();
+                command.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Maanparannusaineet','0')"; command.ExecuteNonQuery();
+                command.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Mikrobivalmisteet','0')"; command.ExecuteNonQuery();
+                command.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Rehu','1')"; command.ExecuteNonQuery();
+                command.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Rehun lisäaineet','1')"; command.ExecuteNonQuery();
+                command.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Siemenet','0')"; command.ExecuteNonQuery();
+                command.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Säilöntäaineet','0')"; command.ExecuteNonQuery();
+                command.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Taimet','0')"; command.ExecuteNonQuery();
+                command.CommandText = "INSERT INTO Tuotekansiot (KansioNimi, KansioParent) VALUES (N'Torjunta-aineet','0')"; command.ExecuteNonQuery();
+                command.CommandText = "ALTER TABLE  " + table + " ALTER COLUMN KansioID IDENTITY (100,1)"; command.ExecuteNonQuery();
                 dataConnection.Close();
             }
 
@@ -724,14 +723,14 @@ namespace Valneria
 
 
                                     string tuotteennimi = tuoteCSV[i][1].ToString();
-                                    int kansioid = int.Parse(tuoteCSV[i][2].ToString());
-                                    string tuotteenyksikko = tuoteCSV[i][3].ToString();
-                                    bool tahti = bool.Parse(tuoteCSV[i][4].ToString());
-                                    string tuotteenpmv = tuoteCSV[i][5].ToString();
-                                    int varastopaikkaid = int.Parse(tuoteCSV[i][6].ToString());
+                                    int yksikkoid = int.Parse(tuoteCSV[i][2].ToString());
+                                    string vaihe = tuoteCSV[i][3].ToString();
+                                    bool tila = bool.Parse(tuoteCSV[i][4].ToString());
+                                    string tarkenne = tuoteCSV[i][5].ToString();
+                                    int kansioid = int.Parse(tuoteCSV[i][6].ToString());
 
 
-                                    ta.Insert(tuotteennimi, kansioid, tuotteenyksikko, tahti, tuotteenpmv, varastopaikkaid);
+                                    ta.Insert(tuotteennimi, yksikkoid, vaihe, tila, tarkenne, kansioid);
 
                                 }
                                 else
@@ -742,12 +741,12 @@ namespace Valneria
                                     {
 
                                         string _tuotteennimi = "Poista_";
-                                        int _kansioid = 1;
-                                        string _tuotteenyksikko = "Tavanomainen";
-                                        bool _tahti = true;
-                                        string _tuotteenpmv = "Poista_";
-                                        int _varastopaikkaid = 0;
-                                        ta.Insert(_tuotteennimi, _kansioid, _tuotteenyksikko, _tahti, _tuotteenpmv, _varastopaikkaid);
+                                        int _yksikkoid = 1;
+                                        string _vaihe = "Tavanomainen";
+                                        bool _tila = true;
+                                        string _tarkenne = "Poista_";
+                                        int _kansioid = 0;
+                                        ta.Insert(_tuotteennimi, _yksikkoid, _vaihe, _tila, _tarkenne, _kansioid);
 
                                         //poista 
                                         ta.Delete(i + add);
@@ -755,12 +754,12 @@ namespace Valneria
                                     }
 
                                     string tuotteennimi = tuoteCSV[i][1].ToString();
-                                    int kansioid = int.Parse(tuoteCSV[i][2].ToString());
-                                    string tuotteenyksikko = tuoteCSV[i][3].ToString();
-                                    bool tahti = bool.Parse(tuoteCSV[i][4].ToString());
-                                    string tuotteenpmv = tuoteCSV[i][5].ToString();
-                                    int varastopaikkaid = int.Parse(tuoteCSV[i][6].ToString());
-                                    ta.Insert(tuotteennimi, kansioid, tuotteenyksikko, tahti, tuotteenpmv, varastopaikkaid);
+                                    int yksikkoid = int.Parse(tuoteCSV[i][2].ToString());
+                                    string vaihe = tuoteCSV[i][3].ToString();
+                                    bool tila = bool.Parse(tuoteCSV[i][4].ToString());
+                                    string tarkenne = tuoteCSV[i][5].ToString();
+                                    int kansioid = int.Parse(tuoteCSV[i][6].ToString());
+                                    ta.Insert(tuotteennimi, yksikkoid, vaihe, tila, tarkenne, kansioid);
                                 }
 
 
