@@ -27,13 +27,9 @@ namespace Valneria
             SuljeBtn.Enabled = false;
             string newPath = polkuTB.Text;
             // Hakee päivämäärän- ja ajan
-            System.DateTime d;
-            //yyyyMMdd_HHmmss
-            d = new System.DateTime();
-            d = DateTime.Now;
             // The timestamp has second resolution. Two backups in the same second share a folder,
             // and the copy overwrites the earlier file.
-            string paivays = d.ToString("yyyyMMdd_HHmmss");
+            string paivays = DateTime.Now.ToString("yyyyMMdd_HHmmss");
             if (vievaintuotteetCb.Checked == true)
             {
                 paivays = paivays + "_vain_tuotetiedot";
