@@ -40,7 +40,6 @@ namespace Valneria
 				for (int i = 0; i < dataGridView1.Columns.Count; i++) {
 					if (dataGridView1.Columns[i].Visible == true) {
 						ikkunaLeveys += (dataGridView1.Columns[i].Width);
-						string dtCaption = dataGridView1.Columns[i].Name.ToString();
 					}
 				}
 				suljeBtn.Location = new Point(ikkunaLeveys-85, suljeBtn.Location.Y);
@@ -126,20 +125,20 @@ namespace Valneria
 					//aseta muuttujat
 					string KirjausID=rivit[i]["KirjausID"].ToString();
 					DateTime Pvm=laskentasaannot.LyhytPmv(rivit[i]["Pvm"].ToString());
-					string lisays;
+					string etuliite;
 					// Laji false means stock in with no sign, anything else means stock out.
 					// Example: Maara 5 with Laji true becomes "-5", and the decimal column parses
 					// that.
-					if (rivit[i]["Laji"].Equals(false)){lisays = "";}
-					else {lisays = "-";}
+					if (rivit[i]["Laji"].Equals(false)){etuliite = "";}
+					else {etuliite = "-";}
 					string RiviTuoteID=rivit[i]["TuoteID"].ToString();
-					string Maara=lisays + rivit[i]["Maara"].ToString();
+					string Maara=etuliite + rivit[i]["Maara"].ToString();
 					string Selite=rivit[i]["Selite"].ToString();
 					string Tosite=rivit[i]["Tosite"].ToString();
 					// If the product row is missing, [0] throws. The catch below then shows the
 					// message and returns null.
 					string kansio=tuoterivi[0][5].ToString();
-					string etuliite=rivit[i][12].ToString();
+					string varastopaikka=rivit[i][12].ToString();
 					string vaihe=tuoterivi[0][2].ToString();
 					string Yksikko=tuoterivi[0][4].ToString();
 					string tuote=tuoterivi[0][0].ToString();
@@ -153,7 +152,7 @@ namespace Valneria
 					kirjaukset.NewRow();
 					// The leading space in " Muokkaa" is part of the cell text.
 					kirjaukset.Rows.Add(int.Parse(KirjausID), Pvm, tuote,  kansio, vaihe, Maara, Yksikko, Selite, Tosite,
-					                    rivit[i]["Elaimet"].ToString(), kausiVuosiLabel.Text, RiviTuoteID, lisays, etuliite, " Muokkaa       "); //12 etuliite
+					                    rivit[i]["Elaimet"].ToString(), kausiVuosiLabel.Text, RiviTuoteID, etuliite, varastopaikka, " Muokkaa       "); //12 etuliite
 				}
 				// With no rows the grid is not rebuilt. OnloadToimenpiteet handles the empty
 				// result itself.
@@ -242,19 +241,19 @@ namespace Valneria
 		string HaeKaudenTuotteet(string kausiID)
 		{
 			DataRow[] KaudenTuotteetID = HaeData.HaeKaudenTuoteID(kausiID);
-			string Haku1 = "";
+			string haku = "";
 			if(KaudenTuotteetID.Length != 0){
 				for (int i = 0; i < KaudenTuotteetID.Length; i++) {
 					if(i == 0){
 						// Builds one OR filter over the season's products. The caller only checks
 						// whether it is empty.
-						Haku1 = "TuoteID='" + KaudenTuotteetID[i]["TuoteID"].ToString() + "'";
+						haku = "TuoteID='" + KaudenTuotteetID[i]["TuoteID"].ToString() + "'";
 					}else{
-						Haku1 = Haku1 + " OR " + "TuoteID='" + KaudenTuotteetID[i]["TuoteID"].ToString() + "'";
+						haku = haku + " OR " + "TuoteID='" + KaudenTuotteetID[i]["TuoteID"].ToString() + "'";
 					}
 				}
 			}
-			return Haku1;
+			return haku;
 		}
 		
 		#region Painikkeet ja kentät toiminnot
@@ -390,23 +389,23 @@ namespace Valneria
 			
 			if(!onkoOpen){
 				//avataan kirjauksen muokkaus ikkuna
-				KirjausMuokkaa frm6 = new KirjausMuokkaa();
-				frm6.MdiParent = this.MdiParent;
-				frm6.varSelectedIndex = int.Parse(dataGridView1["tuoteIDStr",e.RowIndex].Value.ToString());
-				frm6.varKirjausID = dataGridView1["KirjausID",e.RowIndex].Value.ToString();
-				frm6.varSeliteCB = dataGridView1["Selite",e.RowIndex].Value.ToString();
-				frm6.varUusiTosite = dataGridView1["Tosite",e.RowIndex].Value.ToString().Trim();
-				frm6.varUusiMaara = Math.Abs(tuoteMaara).ToString().Trim();
+				KirjausMuokkaa kirjausMuokkaa = new KirjausMuokkaa();
+				kirjausMuokkaa.MdiParent = this.MdiParent;
+				kirjausMuokkaa.varSelectedIndex = int.Parse(dataGridView1["tuoteIDStr",e.RowIndex].Value.ToString());
+				kirjausMuokkaa.varKirjausID = dataGridView1["KirjausID",e.RowIndex].Value.ToString();
+				kirjausMuokkaa.varSeliteCB = dataGridView1["Selite",e.RowIndex].Value.ToString();
+				kirjausMuokkaa.varUusiTosite = dataGridView1["Tosite",e.RowIndex].Value.ToString().Trim();
+				kirjausMuokkaa.varUusiMaara = Math.Abs(tuoteMaara).ToString().Trim();
 				// The balance uses every entry of the product in this season, not only the month
 				// shown.
-				frm6.varSaldo = laske_saldo(kausiIDLabel.Text, kausiVuosiLabel.Text, dataGridView1["tuoteIDStr",e.RowIndex].Value.ToString()).ToString();
-				frm6.varUusiPmvPicker =dataGridView1["KirjausPvm",e.RowIndex].Value.ToString();
-				frm6.varUusiLajiCB = dataGridView1["etuliite",e.RowIndex].Value.ToString();
-				frm6.varTuoteKansio = dataGridView1["tuoteKansio",e.RowIndex].Value.ToString();
-				frm6.varTuoteID = int.Parse(dataGridView1["tuoteIDStr",e.RowIndex].Value.ToString());
-				frm6.varElaimet = dataGridView1["elaimet",e.RowIndex].Value.ToString();
-				frm6.varVarpaikka = dataGridView1["Varastopaikka",e.RowIndex].Value.ToString();
-				frm6.Show();
+				kirjausMuokkaa.varSaldo = laske_saldo(kausiIDLabel.Text, kausiVuosiLabel.Text, dataGridView1["tuoteIDStr",e.RowIndex].Value.ToString()).ToString();
+				kirjausMuokkaa.varUusiPmvPicker =dataGridView1["KirjausPvm",e.RowIndex].Value.ToString();
+				kirjausMuokkaa.varUusiLajiCB = dataGridView1["etuliite",e.RowIndex].Value.ToString();
+				kirjausMuokkaa.varTuoteKansio = dataGridView1["tuoteKansio",e.RowIndex].Value.ToString();
+				kirjausMuokkaa.varTuoteID = int.Parse(dataGridView1["tuoteIDStr",e.RowIndex].Value.ToString());
+				kirjausMuokkaa.varElaimet = dataGridView1["elaimet",e.RowIndex].Value.ToString();
+				kirjausMuokkaa.varVarpaikka = dataGridView1["Varastopaikka",e.RowIndex].Value.ToString();
+				kirjausMuokkaa.Show();
 				// Re-enabled by OnloadToimenpiteet when this window is activated again.
 				uusiKirjausBtn.Enabled = false;
 			}
@@ -416,17 +415,17 @@ namespace Valneria
 		#region saldon lasku
 		decimal laske_saldo(string kausiIDLabel, string kausiVuosiLabel, string tuoteid)
 		{
-			DataRow[] test = HaeKirjaukset(kausiIDLabel, kausiVuosiLabel, tuoteid);
+			DataRow[] rivit = HaeKirjaukset(kausiIDLabel, kausiVuosiLabel, tuoteid);
 			decimal saldo=0;
-			if (test.Length != 0){
-				for (int i = 0; i < test.Length; i++) {
-					string lisays;
+			if (rivit.Length != 0){
+				for (int i = 0; i < rivit.Length; i++) {
+					string etuliite;
 					// Same sign rule as HaeKirjaukset, but here the columns are read by position.
 					// It depends on the column order of Kirjaus_raporttiin. Example: entries of 10
 					// in and 4 out give 10 + (-4) = 6.
-					if (test[i][6].Equals(false)){lisays = "";}
-					else {lisays = "-";}
-					saldo +=decimal.Parse(lisays+test[i][4].ToString());
+					if (rivit[i][6].Equals(false)){etuliite = "";}
+					else {etuliite = "-";}
+					saldo +=decimal.Parse(etuliite+rivit[i][4].ToString());
 				}
 			}else{
 				saldo=0;
@@ -527,9 +526,9 @@ namespace Valneria
 				dataGridView1.DataSource = sortedTable;
 			}else{
 				// Clone copies only the columns, so the grid keeps its headers with no rows.
-				DataTable test2 = kirjaukset.Clone();
+				DataTable tyhja = kirjaukset.Clone();
 				SivutusKaikkiKirjLabel.Text = "0 / " + kirjaukset.Rows.Count.ToString();
-				dataGridView1.DataSource = test2;
+				dataGridView1.DataSource = tyhja;
 				ei_kirjauksiaLabel.Visible = true;
 				ei_kirjauksiaLabel.Text = "Ei löytynyt kirjauksia";
 			}
