@@ -18,7 +18,6 @@ namespace Valneria
       /// Built only by the season-wide HaeKirjaukset call.
       /// </summary>
       private List<luo_table> kirjaukset;
-        private DataTable tuotteetDT = new DataTable();
       /// <summary>
       /// Holds all of the season's entries, which storage balances and the default date and storage
       /// are computed from.
@@ -125,7 +124,7 @@ namespace Valneria
                     tuoteUusiCB.DisplayMember = "Display";
                     tuoteUusiCB.ValueMember = "Value";
                     tuotteetCB.Add(new luo_table("Valitse","","","","-1", "", "", "", ""));
-                    decimal teratonnit = 0;
+                    decimal tase = 0;
                     
                     
                     for (int i = 0; i < tuotteet.Length; i++)
@@ -156,20 +155,20 @@ namespace Valneria
                                 // Column 6 is Laji and column 4 is Maara in the report rows. A
                                 // reduction (Laji true) is summed with a minus sign, so additions
                                 // of 100 and 20 and a reduction of 30 give a balance of 90.
-                                teratonnit = teratonnit + decimal.Parse(plusmiinus + kirjatut_yht[j][4].ToString());
+                                tase = tase + decimal.Parse(plusmiinus + kirjatut_yht[j][4].ToString());
                             }
                         }
                         else
-                        { teratonnit = 0; }
+                        { tase = 0; }
                         // Later code reads these items back by position: Data1 as the unit, Data2
                         // as the product ID, Data3 as the entry count (OnkoAlkuvarasto treats -1
                         // as nothing chosen, 0 as no entries and above 0 as having entries), Data4
                         // as the balance and Data5 as the folder name. Keep the argument order in
                         // step with those reads.
-                        tuotteetCB.Add(new luo_table(rivi.ToString(), i.ToString(), tuotteet[i]["lyhenne"].ToString(), tuotteet[i]["ID"].ToString(), kirjatut_yht.Length.ToString(), teratonnit.ToString(), tuotteet[i]["Tuotekansio"].ToString(), "", ""));
+                        tuotteetCB.Add(new luo_table(rivi.ToString(), i.ToString(), tuotteet[i]["lyhenne"].ToString(), tuotteet[i]["ID"].ToString(), kirjatut_yht.Length.ToString(), tase.ToString(), tuotteet[i]["Tuotekansio"].ToString(), "", ""));
                         // The running total is reset here so each product's balance starts from
                         // zero.
-                        teratonnit = 0;
+                        tase = 0;
                     }
 
                     tuoteUusiCB.DataSource = tuotteetCB;
@@ -371,7 +370,7 @@ namespace Valneria
 
             // A product counts as feed when its folder name (Data5) matches a folder whose
             // KansioParent is 1.
-            int rehuKansiot = ((System.Data.DataRow[])valneriaDBDataSetCE1.Tuotekansiot.Select("KansioParent=1 AND KansioNimi='"+((luo_table)tuoteUusiCB.SelectedItem).Data5.ToString()+"'")).Count();
+            int rehuKansiot = valneriaDBDataSetCE1.Tuotekansiot.Select("KansioParent=1 AND KansioNimi='"+((luo_table)tuoteUusiCB.SelectedItem).Data5.ToString()+"'").Count();
             if (rehuKansiot > 0) return true;
                 else return false;
             
@@ -430,7 +429,7 @@ namespace Valneria
                 VarastoComboBox.DisplayMember = "VarastopaikkaNimi";
                 VarastoComboBox.ValueMember = "VarastopaikkaID";
                 //Kohde-comboBoxin täyttö
-                kohdeCB.DataSource = varastopaikatDT.Select().CopyToDataTable<DataRow>(); ;
+                kohdeCB.DataSource = varastopaikatDT.Select().CopyToDataTable<DataRow>();
                 kohdeCB.DisplayMember = "VarastopaikkaNimi";
                 kohdeCB.ValueMember = "VarastopaikkaID";
             }
@@ -479,8 +478,7 @@ namespace Valneria
                 {
                     kirjauksetDataRow = HaeKirjaukset(kausi[0]["KausiID"].ToString(), alku.Year.ToString(), "");
                     DataRow[] Kansiot = valneriaDBDataSetCE1.Tuotekansiot.Select("KansioID>0", "KansioNimi ASC");
-                    DataTable KansioDT = new DataTable();
-                    KansioDT = Kansiot.CopyToDataTable<DataRow>();
+                    DataTable KansioDT = Kansiot.CopyToDataTable<DataRow>();
                     DataRow dr = KansioDT.NewRow();
                     // The sentinel folders (-3 Valitse, -2 Kaikki, -1 Itse tuotetut, 0 Päätaso) go
                     // ahead of the real folders, which all have KansioID above 0.
@@ -527,11 +525,11 @@ namespace Valneria
                             DataView view2 = new DataView(drkirjaukset.CopyToDataTable<DataRow>());
                             // ToTable with distinct true leaves one row per receipt, and a blank
                             // row is placed first so the field can be left empty.
-                            DataTable security = view2.ToTable(true, new string[] { "Tosite" });
-                            DataRow dr5 = security.NewRow();
+                            DataTable distinctValues = view2.ToTable(true, new string[] { "Tosite" });
+                            DataRow dr5 = distinctValues.NewRow();
                             dr5[0] = "";
-                            security.Rows.InsertAt(dr5, 0);
-                            uusiTositeMO.DataSource = security.Select().CopyToDataTable<DataRow>();
+                            distinctValues.Rows.InsertAt(dr5, 0);
+                            uusiTositeMO.DataSource = distinctValues.Select().CopyToDataTable<DataRow>();
                             uusiTositeMO.DisplayMember = "Tosite";
                             uusiTositeMO.ValueMember = "Tosite";
 
@@ -540,11 +538,11 @@ namespace Valneria
                         if (drkirjaukset2.Length != 0)
                         {
                             DataView view2 = new DataView(drkirjaukset2.CopyToDataTable<DataRow>());
-                            DataTable security = view2.ToTable(true, new string[] { "Elaimet" });
-                            DataRow dr5 = security.NewRow();
+                            DataTable distinctValues = view2.ToTable(true, new string[] { "Elaimet" });
+                            DataRow dr5 = distinctValues.NewRow();
                             dr5[0] = "";
-                            security.Rows.InsertAt(dr5, 0);
-                            uusiElainryhma.DataSource = security.Select().CopyToDataTable<DataRow>();
+                            distinctValues.Rows.InsertAt(dr5, 0);
+                            uusiElainryhma.DataSource = distinctValues.Select().CopyToDataTable<DataRow>();
                             uusiElainryhma.DisplayMember = "Elaimet";
                             uusiElainryhma.ValueMember = "Elaimet";
 
@@ -691,10 +689,9 @@ namespace Valneria
                     kirjausUusiRow2.Elaimet = uusiElainryhma.Text;
                     kirjausUusiRow2.VarastopaikkaID = long.Parse(kohdeCB.SelectedValue.ToString());
 
-                    int Temp_val = kirjausTableAdapter1.Insert(kirjausUusiRow2.TuoteID, kirjausUusiRow2.KausiID, kirjausUusiRow2.Pvm, kirjausUusiRow2.Maara, kirjausUusiRow2.Tosite, kirjausUusiRow2.Laji, kirjausUusiRow2.Selite, kirjausUusiRow2.KirjausInsert, kirjausUusiRow2.KirjausInsert, kirjausUusiRow2.Elaimet, kirjausUusiRow2.VarastopaikkaID);
                     // The result is 2 when both sides of a transfer were saved, 1 for an ordinary
                     // entry and 0 if an exception was caught.
-                    val = val + Temp_val;
+                    val = val + kirjausTableAdapter1.Insert(kirjausUusiRow2.TuoteID, kirjausUusiRow2.KausiID, kirjausUusiRow2.Pvm, kirjausUusiRow2.Maara, kirjausUusiRow2.Tosite, kirjausUusiRow2.Laji, kirjausUusiRow2.Selite, kirjausUusiRow2.KirjausInsert, kirjausUusiRow2.KirjausInsert, kirjausUusiRow2.Elaimet, kirjausUusiRow2.VarastopaikkaID);
                     edKirjVarasto.Text = edKirjVarasto.Text + System.Environment.NewLine + "Kohdevarasto: " + kohdeCB.Text;
                 }
                 if (!kohteenTarkistus)
@@ -814,13 +811,12 @@ namespace Valneria
             }
             else
             {
-                DataTable drkirjaukset = new DataTable();
-                drkirjaukset=kirjauksetDataRow.CopyToDataTable<DataRow>();
+                DataTable drkirjaukset = kirjauksetDataRow.CopyToDataTable<DataRow>();
                 string tuoteid = ((luo_table)tuoteUusiCB.SelectedItem).Data2.ToString();
                 // This branch is reached only when the product has entries, so row 0 exists. Its
                 // Pvm (column 3) and storage name (column 12) become the defaults.
-                DataRow[] kirjIdKirjausP = drkirjaukset.Select("TuoteID = " + tuoteid, "Pvm DESC");
-                string pvm = kirjIdKirjausP[0][3].ToString();
+                DataRow[] tuotteenKirjaukset = drkirjaukset.Select("TuoteID = " + tuoteid, "Pvm DESC");
+                string pvm = tuotteenKirjaukset[0][3].ToString();
                 UusiPmvPicker.Value = laskentasaannot.LyhytPmv(pvm);
                 UusiPmvPicker.Enabled = true;
                 uusilajiCB.Enabled = true;
@@ -839,7 +835,7 @@ namespace Valneria
                 VarastoComboBox.Enabled = true;
                 // Setting the text also raises Varastontase. The explicit call below makes sure
                 // the balance is computed for this storage.
-                VarastoComboBox.Text = kirjIdKirjausP[0][12].ToString();
+                VarastoComboBox.Text = tuotteenKirjaukset[0][12].ToString();
                 VarastopaikantaseHaku(drkirjaukset, tuoteid, VarastoComboBox.Text);
             }
         }
@@ -992,13 +988,12 @@ namespace Valneria
         {
             // SelectedItem can be null while the list is being bound. A storage balance is shown
             // only for products that already have entries.
-            if ((luo_table)tuoteUusiCB.SelectedItem != null)
+            if (tuoteUusiCB.SelectedItem != null)
             {
                 int onkoAlkuvarasto = -1;
                 if (int.TryParse(((luo_table)tuoteUusiCB.SelectedItem).Data3.ToString(), out onkoAlkuvarasto) && onkoAlkuvarasto>0)
                 {
-                    DataTable drkirjaukset = new DataTable();
-                    drkirjaukset=kirjauksetDataRow.CopyToDataTable<DataRow>();
+                    DataTable drkirjaukset = kirjauksetDataRow.CopyToDataTable<DataRow>();
                     string tuoteid = ((luo_table)tuoteUusiCB.SelectedItem).Data2.ToString();
                     VarastopaikantaseHaku(drkirjaukset, tuoteid, VarastoComboBox.Text);
                 }
