@@ -16,17 +16,17 @@ namespace Valneria
         /// Set these before the form is shown, because Load copies them into the controls. varSaldo
         /// must parse as a decimal.
         /// </summary>
-        private int strTuoteID;
+        private int intTuoteID;
         public int varTuoteID
         {
-            get { return strTuoteID; }
-            set { strTuoteID = value; }
+            get { return intTuoteID; }
+            set { intTuoteID = value; }
         }
-        private int strSelectedIndex;
+        private int intSelectedIndex;
         public int varSelectedIndex
         {
-            get { return strSelectedIndex; }
-            set { strSelectedIndex = value; }
+            get { return intSelectedIndex; }
+            set { intSelectedIndex = value; }
         }
         private string strKirjausID;
         public string varKirjausID
@@ -479,9 +479,7 @@ namespace Valneria
                 
 
 
-                DataTable varastopaikat = new System.Data.DataTable();
-
-                varastopaikat = this.valneriaDBDataSetCE1.Varastopaikat.
+                DataTable varastopaikat = this.valneriaDBDataSetCE1.Varastopaikat.
                     Select("VarastopaikkaID>0", "VarastopaikkaNimi ASC").
                     CopyToDataTable().
                     Select("VarastopaikkaID>-2", "VarastopaikkaNimi ASC").
@@ -663,9 +661,9 @@ namespace Valneria
 
                 // This makes LIKE '%alkuvarasto%' match in any case.
                 kirjausData.CaseSensitive = false;
-                DataRow[] delete3 = kirjausData.Select("TuoteID=" + varSelectedIndex +" AND Selite LIKE '%alkuvarasto%'");
-                DataRow[] alkuvarasto = kirjausData.Select("TuoteID=" + varSelectedIndex + "");
-                KirjauksiaTuottellaLabel.Text = alkuvarasto.Length.ToString();
+                DataRow[] alkuvarastot = kirjausData.Select("TuoteID=" + varSelectedIndex +" AND Selite LIKE '%alkuvarasto%'");
+                DataRow[] tuotteenKirjaukset = kirjausData.Select("TuoteID=" + varSelectedIndex + "");
+                KirjauksiaTuottellaLabel.Text = tuotteenKirjaukset.Length.ToString();
                 if (uusiSeliteCB.Text.ToLower() != "alkuvarasto")
                 {
                     uusiSeliteCB.Enabled = true;
@@ -683,7 +681,7 @@ namespace Valneria
                 {
                     // An opening-stock entry can be deleted only when every entry of the product
                     // in this season is an opening stock.
-                    if (alkuvarasto.Count() == delete3.Count())
+                    if (tuotteenKirjaukset.Count() == alkuvarastot.Count())
                     {
                         PoistaBtn.Enabled = true;
                         PoistaBtn.Visible = true;
@@ -699,7 +697,7 @@ namespace Valneria
                         uusiSeliteCB.Enabled = true;
                     }
                     // When there is exactly one opening-stock entry, its explanation is locked.
-                    if (delete3.Count() == 1)
+                    if (alkuvarastot.Count() == 1)
                     {
                         uusiSeliteCB.Enabled = false;
                         uusiTositeMO.Enabled = true;
@@ -738,8 +736,7 @@ namespace Valneria
             {
                 string SQLStringCE = "KirjausID='" + KirjausID + "'";
 
-                DataRow[] foundRows;
-                foundRows = this.valneriaDBDataSetCE1.Kirjaus.Select(SQLStringCE);
+                DataRow[] foundRows = this.valneriaDBDataSetCE1.Kirjaus.Select(SQLStringCE);
                 // The delete runs only if the row is in the loaded table. The method returns the
                 // number of rows deleted, which is 0 on any failure, and the caller then keeps the
                 // dialog open.
@@ -792,20 +789,20 @@ namespace Valneria
 
         private void MuokkaaBtn_Click(object sender, EventArgs e)
         {
-            string pathValinta;
+            string etuliite;
             // Data1 is "true" for Vähennys, so a decrease gets the minus prefix that the balance
             // checks use.
             if (bool.Parse(((luo_table)uusilajiCB.SelectedItem).Data1).Equals(false))
             {
-                pathValinta = "";
+                etuliite = "";
             }
             else
             {
-                pathValinta = "-";
+                etuliite = "-";
             }
 
             
-            if (tarkista_kentat(pathValinta, KirjauksetDataRow))
+            if (tarkista_kentat(etuliite, KirjauksetDataRow))
             {
                 try
                 {
@@ -815,7 +812,7 @@ namespace Valneria
                     ValneriaDBDataSetCE.KirjausRow KirjausRowNew = valneriaDBDataSetCE1.Kirjaus.FindByKirjausID(kid);
 
                     KirjausRowNew.KausiID = Convert.ToInt32(kausiIDLabel.Text);
-                    KirjausRowNew.TuoteID = Convert.ToInt32(varTuoteID);
+                    KirjausRowNew.TuoteID = varTuoteID;
                     KirjausRowNew.Laji = bool.Parse(((luo_table)uusilajiCB.SelectedItem).Data1);
                     KirjausRowNew.Maara = Convert.ToDecimal(uusiMaara.Text);
                     KirjausRowNew.Tosite = uusiTositeMO.Text;
@@ -830,7 +827,7 @@ namespace Valneria
                     this.Validate();
                     // Only this row is written. The dialog closes on failure as well as on
                     // success.
-                    System.Int32 status = kirjausTableAdapter1.Update(KirjausRowNew);
+                    int status = kirjausTableAdapter1.Update(KirjausRowNew);
                     if (status>0)
                     {
                         MessageBox.Show("Muutokset on tallennettu.");
@@ -898,8 +895,7 @@ namespace Valneria
             // entries exist.
             if ((KirjauksetDataRow != null) && VarastoComboBox.SelectedIndex > -1)
             {
-                DataTable KirjauksetData = new DataTable();
-                KirjauksetData = KirjauksetDataRow.CopyToDataTable();
+                DataTable KirjauksetData = KirjauksetDataRow.CopyToDataTable();
                 VarastopaikantaseHaku(KirjauksetData, varTuoteID.ToString(), VarastoComboBox.SelectedValue.ToString());
             }
 
@@ -945,10 +941,9 @@ namespace Valneria
                     label11.Visible = true;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 // Errors are swallowed here, and the labels keep their earlier values.
-                String.Concat(e.Message, e.Message);
             }
 
 
