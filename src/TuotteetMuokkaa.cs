@@ -26,7 +26,7 @@ namespace Valneria
         ComboBox cbKansiot;
         ComboBox cbYksikot;
         string strKuluvakausi;
-        bool strItseTuotettu;
+        bool boolItseTuotettu;
 
         private System.ComponentModel.IContainer components = null;
         private Label label1;
@@ -140,11 +140,11 @@ namespace Valneria
         {
             get
             {
-                return this.strItseTuotettu;
+                return this.boolItseTuotettu;
             }
             set
             {
-                this.strItseTuotettu = value;
+                this.boolItseTuotettu = value;
             }
         }
 
@@ -413,15 +413,15 @@ namespace Valneria
             MuokkaayksikotCB.ValueMember = "YksikkoID";
            
             //Vaiheet lista
-            DataTable tarjauksiaTable = new DataTable();
-            tarjauksiaTable.Columns.Add("Display");
-            tarjauksiaTable.Columns.Add("Value");
-            tarjauksiaTable.Rows.Add("luomu", "luomu");
-            tarjauksiaTable.Rows.Add("siirtymävaihe 1", "siirtymävaihe 1");
-            tarjauksiaTable.Rows.Add("siirtymävaihe 2", "siirtymävaihe 2");
-            tarjauksiaTable.Rows.Add("tavanomainen", "tavanomainen");
+            DataTable vaiheetTable = new DataTable();
+            vaiheetTable.Columns.Add("Display");
+            vaiheetTable.Columns.Add("Value");
+            vaiheetTable.Rows.Add("luomu", "luomu");
+            vaiheetTable.Rows.Add("siirtymävaihe 1", "siirtymävaihe 1");
+            vaiheetTable.Rows.Add("siirtymävaihe 2", "siirtymävaihe 2");
+            vaiheetTable.Rows.Add("tavanomainen", "tavanomainen");
             // The stored stage value is the same text the user sees.
-            ValintaVaiheCB.DataSource = tarjauksiaTable.Select().CopyToDataTable();
+            ValintaVaiheCB.DataSource = vaiheetTable.Select().CopyToDataTable();
             ValintaVaiheCB.DisplayMember = "Display";
             ValintaVaiheCB.ValueMember = "Value";
             //Selectointi
@@ -432,7 +432,7 @@ namespace Valneria
             TuotekansiotCB.Text=varTuoteKansio;
             // The combo box is bound to the copy made by CopyToDataTable, so disposing the source
             // table does not affect it.
-            tarjauksiaTable.Dispose();
+            vaiheetTable.Dispose();
         }
 
         private void button2_Click(object sender, EventArgs e)
