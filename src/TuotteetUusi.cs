@@ -36,8 +36,6 @@ namespace Valneria
                     NewRow["Vaihe"] = AddVaihecomboBox2.Text;
                     NewRow["YksikkoID"] = UusiYksikotCB.SelectedValue;
 
-                    string uusiyksikko = UusiYksikotCB.Text;
-
                     NewRow["Tila"] = true;
                     NewRow["Tarkenne"] = AddTarkennetextBox3.Text;
                     NewRow["Tila"] = itseTuotettuCB.Checked;
@@ -169,23 +167,21 @@ namespace Valneria
             // Only real folders (KansioID > 0) are copied. The two synthetic rows are then
             // inserted by column position at indexes 0 and 1.
             DataRow[] tmpTuotekansiot = valneriaDBDataSetCE1.Tuotekansiot.Select("KansioID>0", "KansioNimi ASC");
-            DataTable tmpdt = new DataTable();
-           
-            tmpdt = tmpTuotekansiot.CopyToDataTable<DataRow>();
+            DataTable tmpdt = tmpTuotekansiot.CopyToDataTable<DataRow>();
 
             {
                 DataRow newRow = tmpdt.NewRow();
-                newRow[0] = ("-2");
-                newRow[1] = ("Valitse");
-                newRow[2] = ("0");
+                newRow[0] = "-2";
+                newRow[1] = "Valitse";
+                newRow[2] = "0";
                 tmpdt.Rows.InsertAt(newRow, 0);
             }
 
             {
                 DataRow newRow = tmpdt.NewRow();
-                newRow[0] = ("0");
-                newRow[1] = ("Päätaso");
-                newRow[2] = ("0");
+                newRow[0] = "0";
+                newRow[1] = "Päätaso";
+                newRow[2] = "0";
                 tmpdt.Rows.InsertAt(newRow, 1);
             }
 
