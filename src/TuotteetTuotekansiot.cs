@@ -55,7 +55,7 @@ namespace Valneria
             MuokkaaBtn.Visible = false;
             tallennaBtn.Visible = true;
             poistaBtn.Visible = false;
-            DataTable datarow = new DataTable();
+            DataTable kansiot = new DataTable();
             // Set Datagridview dont display items selected from previously instance
             this.dataGridView1.DataSource = null;
             this.dataGridView2.DataSource = null;
@@ -66,7 +66,7 @@ namespace Valneria
 
                 // With no user folders, CopyToDataTable throws and the catch leaves the grid
                 // unbound, which is why DataSource was cleared above.
-                datarow = this.tuotekansiotTableAdapter1.GetData()
+                kansiot = this.tuotekansiotTableAdapter1.GetData()
                     .Select("KansioID > "+systemkansioID.ToString()+"", "KansioNimi ASC").CopyToDataTable();
 
                 Type stringType = Type.GetType("System.String");
@@ -76,17 +76,17 @@ namespace Valneria
                 buttonColumn.ReadOnly = true;   // ei halutakaan että muokataan
                 buttonColumn.DefaultValue = "Muokkaa     ";    
 
-                DataColumn rekihinColumn = new DataColumn("Rehukirjanpito", stringType);        // lisätään rehuhinta columni datatableen
+                DataColumn rehukirjanpitoColumn = new DataColumn("Rehukirjanpito", stringType);        // lisätään rehuhinta columni datatableen
                 buttonColumn.AutoIncrement = false;
                 buttonColumn.ReadOnly = true;   // ei halutakaan että muokataan
                 
 
-                datarow.Columns.Add(buttonColumn);
-                datarow.Columns.Add(rekihinColumn);
+                kansiot.Columns.Add(buttonColumn);
+                kansiot.Columns.Add(rehukirjanpitoColumn);
 
                 // -- datagridview dataksi se datatable
                 dataGridView1.ColumnHeadersVisible = true;
-                this.dataGridView1.DataSource = datarow;
+                this.dataGridView1.DataSource = kansiot;
                 
                 // Moves Muokkaa to the right edge. Rehukirjanpito is later placed at Count - 2,
                 // just before it.
@@ -127,7 +127,7 @@ namespace Valneria
 
             }
             catch (Exception) {
-                datarow = null;
+                kansiot = null;
             }
         }
 
@@ -168,12 +168,12 @@ namespace Valneria
 
 
 
-                    bool emaaraBoolean = false;                          // tarkistetaan, ettei tämän kaudet määrä ole tyhjä
+                    bool kirjauksetKuluvallaKaudella = false;                          // tarkistetaan, ettei tämän kaudet määrä ole tyhjä
                     DataRow[] dataRows = HaeData.HaeKausi();           // haetaan kaudet
                     
                     // The period check runs only when a period row and products in this folder
-                    // both exist. With products but no period row, emaaraBoolean stays false and
-                    // the folder is locked.
+                    // both exist. With products but no period row, kirjauksetKuluvallaKaudella
+                    // stays false and the folder is locked.
                     if (dataRows.Length > 0 && dataRowKansio.Length > 0)
                     {
                         // näytetään tässä kansion tuotteet, jotta voidaan tarkistaa, onko tuotteiden kesh-rehuhinta laskutettu, jos siirrellään tuotteita toiseen kansioon õ___ö
@@ -199,27 +199,27 @@ namespace Valneria
                         else whereString = "TuoteID<'0'";
                         // Check Kirjaus datatable emptiness. 
 
-                        DataRow[] drTarkineKirjaus = valneriaDBDataSetCE1.Kirjaus.Select(whereString);
+                        DataRow[] kansionKirjaukset = valneriaDBDataSetCE1.Kirjaus.Select(whereString);
 
-                        int countti1 = 0;
-                        if (drTarkineKirjaus.Length != 0)   // kun on kirjatusta
+                        int kuluvanKaudenKirjauksia = 0;
+                        if (kansionKirjaukset.Length != 0)   // kun on kirjatusta
                         {
                             string stringKausi = "KausiID = " + kausiID + "";
                             // CopyToDataTable needs at least one row, hence the length guard
                             // above.
-                            countti1 = drTarkineKirjaus.CopyToDataTable().Select(stringKausi).Count();
+                            kuluvanKaudenKirjauksia = kansionKirjaukset.CopyToDataTable().Select(stringKausi).Count();
                         }
 
                         // True when every entry for these products is in the current period, or
                         // when there are none. For example, 3 of 3 entries gives true, but 2 of 3
                         // locks the folder.
-                        if (drTarkineKirjaus.Count() == countti1)
-                        { emaaraBoolean = true; }
+                        if (kansionKirjaukset.Count() == kuluvanKaudenKirjauksia)
+                        { kirjauksetKuluvallaKaudella = true; }
                     }
 
                     // Entries in earlier periods lock everything: name, feed flag, save and
                     // delete.
-                    if(dataRowKansio.Length > 0 && !emaaraBoolean)
+                    if(dataRowKansio.Length > 0 && !kirjauksetKuluvallaKaudella)
                     {
                         TuoteDataGridVie(dataRowKansio);
 
@@ -231,7 +231,7 @@ namespace Valneria
                         nimiTextBox.Enabled = false;
                         MuokkaaBtn.Enabled = false;
 
-                    }else if(dataRowKansio.Length > 0 && emaaraBoolean != false)
+                    }else if(dataRowKansio.Length > 0 && kirjauksetKuluvallaKaudella != false)
                     {
                         TuoteDataGridVie(dataRowKansio);
 
@@ -245,11 +245,10 @@ namespace Valneria
                     }
                     else { poistaBtn.Enabled = true; MuokkaaBtn.Enabled = true; rehuihinCB.Enabled = true; ilmoitusLabel.Text = ""; }
                 }
-                catch(Exception a)
+                catch(Exception)
                 {
                     // A failure here is swallowed. The controls keep the enabled state set above,
                     // so editing proceeds unchecked.
-                    String teksti = a.Message.ToString();
                 }
                 nimiTextBox.Text = dataGridView1["KansioNimi", e.RowIndex].Value.ToString();
 
@@ -277,7 +276,7 @@ namespace Valneria
                 
                 // Stays -1 while the name is free. A case-insensitive match on the same folder's
                 // own row is allowed, so a folder can be renamed by changing case only.
-                int emaarä = -1;
+                int rivi = -1;
                 foreach (DataGridViewRow r in dataGridView1.Rows)     // checking datagridview
                 {
                     if(r.Cells["KansioNimi"].Value.ToString().ToLower().Equals(nimiTextBox.Text.ToLower()))
@@ -285,11 +284,11 @@ namespace Valneria
                             // sama kansio: nimi ei ole varattu
                             break;
                         else
-                        { emaarä = 0; 
+                        { rivi = 0; 
                         break; }
                 }
 
-                if (listBox2.FindStringExact(nimiTextBox.Text) < 0 && emaarä < 0) // ei löydy lisä CBoxeista, EI löydy
+                if (listBox2.FindStringExact(nimiTextBox.Text) < 0 && rivi < 0) // ei löydy lisä CBoxeista, EI löydy
                 {
                     try
                     {
@@ -339,23 +338,23 @@ namespace Valneria
             if (!String.IsNullOrWhiteSpace(nimiTextBox.Text)) // tyhjä tai välilyönti
             {
                 // tarkistetaan sama nimi löytyykö jo dataGridView1:stä
-                int emaarä = -1;
+                int rivi = -1;
 
                 try
                 {
                     // First throws when no row matches; the catch turns that into -1, meaning the
                     // name is free.
-                    emaarä = dataGridView1.Rows
+                    rivi = dataGridView1.Rows
                         .Cast<DataGridViewRow>()
                         .Where(r => r.Cells["KansioNimi"].Value.ToString().ToLower().Equals(nimiTextBox.Text.ToLower()))
                         .First().Index;
                 }
                 catch(Exception)
-                { emaarä = -1; }
+                { rivi = -1; }
                 
 
                 // Valmiiksi lisätyt tuotekansiot
-                if (listBox2.FindStringExact(nimiTextBox.Text) < 0 && emaarä < 0)            //ei löydy
+                if (listBox2.FindStringExact(nimiTextBox.Text) < 0 && rivi < 0)            //ei löydy
                 {
                     int rehukirjausInt = 0;
                     if (rehuihinCB.Checked)
@@ -364,10 +363,9 @@ namespace Valneria
                     try
                     {
                         
-                        ValneriaDBDataSetCE.TuotekansiotRow MyTKrow;
                         // The row is added to the in-memory table first, and Update then inserts
                         // it into the database.
-                        MyTKrow = this.valneriaDBDataSetCE1.Tuotekansiot.AddTuotekansiotRow(this.nimiTextBox.Text, rehukirjausInt);
+                        ValneriaDBDataSetCE.TuotekansiotRow MyTKrow = this.valneriaDBDataSetCE1.Tuotekansiot.AddTuotekansiotRow(this.nimiTextBox.Text, rehukirjausInt);
                         this.tuotekansiotTableAdapter1.Update(MyTKrow);
                         
                         Onload_toimenpiteet();
