@@ -231,11 +231,11 @@ namespace Valneria
                     tuotteet_ei_kaudessa_dataview.Columns["Vaihe"].SetOrdinal(3);
                     tuotteet_ei_kaudessa_dataview.Columns["Tuotekansio"].SetOrdinal(5);
                     System.Type datatype = System.Type.GetType("System.String");
-                    System.Data.DataColumn newColTestailu = new System.Data.DataColumn("Lisää", datatype);
-                    newColTestailu.AutoIncrement = false;
-                    newColTestailu.ReadOnly = true;
-                    newColTestailu.DefaultValue = "Lisää   ";
-                    tuotteet_ei_kaudessa_dataview.Columns.Add(newColTestailu);
+                    System.Data.DataColumn lisaaColumn = new System.Data.DataColumn("Lisää", datatype);
+                    lisaaColumn.AutoIncrement = false;
+                    lisaaColumn.ReadOnly = true;
+                    lisaaColumn.DefaultValue = "Lisää   ";
+                    tuotteet_ei_kaudessa_dataview.Columns.Add(lisaaColumn);
                     // The button column is added last to the table, so it is the grid's last
                     // column even though DisplayIndex 0 shows it first. LisaaValittuRiviKauteen
                     // recognises a click on it by ColumnIndex == ColumnCount - 1, so no column may
@@ -297,11 +297,11 @@ namespace Valneria
                     tuotteet_kaudessa_dataview.Columns["Vaihe"].SetOrdinal(3);
                     tuotteet_kaudessa_dataview.Columns["Tuotekansio"].SetOrdinal(5);
                     System.Type datatype2 = System.Type.GetType("System.String");
-                    System.Data.DataColumn newColTestailu2 = new System.Data.DataColumn("Poista", datatype2);
-                    newColTestailu2.AutoIncrement = false;
-                    newColTestailu2.ReadOnly = true;
-                    newColTestailu2.DefaultValue = "Poista   ";
-                    tuotteet_kaudessa_dataview.Columns.Add(newColTestailu2);
+                    System.Data.DataColumn poistaColumn = new System.Data.DataColumn("Poista", datatype2);
+                    poistaColumn.AutoIncrement = false;
+                    poistaColumn.ReadOnly = true;
+                    poistaColumn.DefaultValue = "Poista   ";
+                    tuotteet_kaudessa_dataview.Columns.Add(poistaColumn);
                     // Same rule as the other grid: "Poista" must stay the last data column,
                     // because PoistaValittuRiviKaudesta reacts only to clicks where ColumnIndex
                     // equals ColumnCount - 1.
@@ -440,12 +440,10 @@ namespace Valneria
             {
                 return;
             }
-            int tuoteID_check;
+            int TuoteID;
             // A non-numeric ID is ignored without a message.
-            bool _IntegerTryResult = int.TryParse(dataGridView_ei_kaudessa.Rows[e.RowIndex].Cells["ID"].Value.ToString(), out tuoteID_check);
-            if (_IntegerTryResult)
+            if (int.TryParse(dataGridView_ei_kaudessa.Rows[e.RowIndex].Cells["ID"].Value.ToString(), out TuoteID))
             {
-                int TuoteID = tuoteID_check;
                 Lisaa_Tuote_Kauteen_Oper(int.Parse(KuluvaKausiID.Text), TuoteID);
                 onload_toimenpiteet();
             }
@@ -547,17 +545,17 @@ namespace Valneria
 
                     // Only the year of the previous period's end is used, both in the question and
                     // for dating the opening entries.
-                    System.DateTime ed_kausi2 = laskentasaannot.LyhytPmv(kaudet[0]["Loppu"].ToString());
-                    string teksti = "Haluatko viedä edellisen kauden (" + ed_kausi2.Year + ") tuotteet uuteen kauteen ja luoda alkuvarastot automaattisesti niiden pohjalta?";
+                    System.DateTime ed_kausi_loppu = laskentasaannot.LyhytPmv(kaudet[0]["Loppu"].ToString());
+                    string teksti = "Haluatko viedä edellisen kauden (" + ed_kausi_loppu.Year + ") tuotteet uuteen kauteen ja luoda alkuvarastot automaattisesti niiden pohjalta?";
                     string otsikko = "Uuden kauden luominen";
                     System.Windows.Forms.DialogResult vastaus = viestibox(otsikko, teksti, "Kyllä, luo alkuvarastot", "Ei, luo vain kausi",
                         "Huom! Ennen uuden kauden avaamista varmista, että:" + System.Environment.NewLine + System.Environment.NewLine + "1. Olet tehnyt KAIKKI kuluvan kauden kirjaukset " + System.Environment.NewLine + "2. Olet tehnyt varmuuskopion", 220, true, true);
-                    bool keskeytetaankoTestaily = false;
+                    bool keskeytetaanko = false;
                     // The negative-balance check runs before the answer is inspected, whatever the
                     // answer. Its rows hold a location name and a TuoteID, both as strings. It takes
                     // kausiID, not kaudet[0]: closing the dialog can reload the Kausi table.
                     System.Data.DataTable keskeytetyt_varastot = Tarkista_kauden_varastopaikat(kausiID);
-                    // keskeytetaankoTestaily true means no products are copied. OK continues
+                    // keskeytetaanko true means no products are copied. OK continues
                     // unless the user stops at the negative-balance list, and No creates an empty
                     // period. Any other result leaves the database untouched.
                     if (vastaus == System.Windows.Forms.DialogResult.OK)
@@ -605,7 +603,7 @@ namespace Valneria
                             // "Keskeytä".
                             if (vastaus_keskeytys == System.Windows.Forms.DialogResult.No || vastaus_keskeytys == System.Windows.Forms.DialogResult.Cancel)
                             {
-                                keskeytetaankoTestaily = true;
+                                keskeytetaanko = true;
                             }
                         }
                     }
@@ -613,14 +611,14 @@ namespace Valneria
                     {
                         LuoUusiKausi(new DateTime(System.DateTime.Now.Year, 1, 1, 0, 0, 0), new DateTime(System.DateTime.Now.Year, 12, 31, 0, 0, 0));
                         rowCount = 1;
-                        keskeytetaankoTestaily = true;
+                        keskeytetaanko = true;
                     }
                     else
                     {
-                        keskeytetaankoTestaily = true;
+                        keskeytetaanko = true;
                     }
 
-                    if (vastaus == System.Windows.Forms.DialogResult.OK && !keskeytetaankoTestaily)
+                    if (vastaus == System.Windows.Forms.DialogResult.OK && !keskeytetaanko)
                     {
                         // LuoUusiKausi also sets KuluvaKausiID.Text to the new ID, and
                         // Hae_alkusaldot_oper writes its opening entries to KuluvaKausiID.Text.
@@ -639,12 +637,12 @@ namespace Valneria
                             {
                                 if (keskeytetyt_varastot.Select("TuoteID='" + TuoteID.ToString() + "'").Length < 1)
                                 {
-                                    Hae_alkusaldot_oper(uusiKausi, TuoteID.ToString(), ed_kausi2);
+                                    Hae_alkusaldot_oper(uusiKausi, TuoteID.ToString(), ed_kausi_loppu);
                                 }
                             }
                             else
                             {
-                                Hae_alkusaldot_oper(uusiKausi, TuoteID.ToString(), ed_kausi2);
+                                Hae_alkusaldot_oper(uusiKausi, TuoteID.ToString(), ed_kausi_loppu);
                             }
                         }
                     }
@@ -659,7 +657,7 @@ namespace Valneria
         private int TallennaUusiKirjausOper(string kuluvakausi, string tuoteID, string maara, string varpaikka, string kausiVuosi, string Selite)
         {
             System.Console.WriteLine("START: TallennaUusiKirjausOper()");
-            int temp = 0;
+            int rowCount = 0;
             try
             {
                 ValneriaDBDataSetCE.KirjausRow kirjausRow_kopiotetaan = valneriaDBDataSetCE1.Kirjaus.NewKirjausRow();
@@ -678,7 +676,7 @@ namespace Valneria
                 // Inserts straight into the database without adding the row to the in-memory
                 // Kirjaus table, which only sees it after the next refill. KirjausInsert is passed
                 // for both timestamp parameters. Returns 0 when the insert throws.
-                temp = kirjausTableAdapter1.Insert(
+                rowCount = kirjausTableAdapter1.Insert(
                     kirjausRow_kopiotetaan.TuoteID,
                     kirjausRow_kopiotetaan.KausiID,
                     kirjausRow_kopiotetaan.Pvm,
@@ -696,15 +694,15 @@ namespace Valneria
                 System.Windows.Forms.MessageBox.Show("Ongelmia ohjelmassa. Kirjausta ei voitu tallentaa. Ole hyvä ja ota yhteyttä asiakastukeen.");
             }
             System.Console.WriteLine("Stop: TallennaUusiKirjausOper()");
-            return temp;
+            return rowCount;
         }
 
-        private void Hae_alkusaldot_oper(string kausiIDLabel, string tuoteid, System.DateTime ed_kausi2)
+        private void Hae_alkusaldot_oper(string uusiKausiID, string tuoteid, System.DateTime ed_kausi_loppu)
         {
             // The new period's ID is passed in, so this returns every other period with the latest
             // end first. Element 0 is the period whose balances are carried over. The result is
             // indexed without a null check, so at least one other period must exist.
-            System.Data.DataRow[] ed_kausi = HaeEdellinenKausi(kausiIDLabel);
+            System.Data.DataRow[] ed_kausi = HaeEdellinenKausi(uusiKausiID);
             string filter = "KausiID = '" + ed_kausi[0][0].ToString() + "' AND TuoteID = '" + tuoteid + "'";
             System.Data.DataRow[] ed_kausi_data = valneriaDBDataSetCE1.Kirjaus.Select(filter);
             if (ed_kausi_data.Length != 0)
@@ -715,8 +713,7 @@ namespace Valneria
                     .Select(grp => grp.Key);
                 foreach (long varastopaikkaID in groups)
                 {
-                    decimal tase;
-                    tase = default(decimal);
+                    decimal tase = 0;
                     string filter2 = "TuoteID ='" + tuoteid.ToString() + "' AND VarastopaikkaID ='" + varastopaikkaID.ToString() + "'";
                     System.Data.DataRow[] ed_kausi_data_summary = ed_kausi_dataview.Select(filter2);
                     if (ed_kausi_data_summary.Length != 0)
@@ -751,12 +748,12 @@ namespace Valneria
                                 // The opening entry is dated 1 January of the year after the
                                 // previous period's end. A previous period ending in year N gives
                                 // entries dated 1 January of N + 1.
-                                TallennaUusiKirjausOper(KuluvaKausiID.Text, tuoteid.ToString(), tase.ToString(), varastopaikkaID.ToString(), (ed_kausi2.Year + 1).ToString(), "Alkuvarasto");
+                                TallennaUusiKirjausOper(KuluvaKausiID.Text, tuoteid.ToString(), tase.ToString(), varastopaikkaID.ToString(), (ed_kausi_loppu.Year + 1).ToString(), "Alkuvarasto");
                             }
                         }
                         else
                         {
-                            TallennaUusiKirjausOper(KuluvaKausiID.Text, tuoteid.ToString(), tase.ToString(), varastopaikkaID.ToString(), (ed_kausi2.Year + 1).ToString(), "Alkuvarasto");
+                            TallennaUusiKirjausOper(KuluvaKausiID.Text, tuoteid.ToString(), tase.ToString(), varastopaikkaID.ToString(), (ed_kausi_loppu.Year + 1).ToString(), "Alkuvarasto");
                         }
                     }
                 }
@@ -905,18 +902,18 @@ namespace Valneria
             // VarastopaikkaID > -1 includes location 0. Only non-empty results from
             // HaeData.Tarkista_varastopaikka are merged.
             System.Data.DataRow[] varastot = valneriaDBDataSetCE1.Varastopaikat.Select("VarastopaikkaID>-1", "VarastopaikkaNimi ASC");
-            System.Data.DataTable csv = new System.Data.DataTable();
-            csv.Columns.Add("VarpaikkaNimi", typeof(string));
-            csv.Columns.Add("TuoteID", typeof(string));
+            System.Data.DataTable keskeytetyt_varastot = new System.Data.DataTable();
+            keskeytetyt_varastot.Columns.Add("VarpaikkaNimi", typeof(string));
+            keskeytetyt_varastot.Columns.Add("TuoteID", typeof(string));
             for (int i = 0; i < varastot.Length; i++)
             {
                 System.Data.DataTable DtValue = HaeData.Tarkista_varastopaikka(int.Parse(varastot[i][0].ToString()), varastot[i][1].ToString(), kausi, valneriaDBDataSetCE1);
                 if (DtValue.Rows.Count > 0)
                 {
-                    csv.Merge(DtValue);
+                    keskeytetyt_varastot.Merge(DtValue);
                 }
             }
-            return csv;
+            return keskeytetyt_varastot;
         }
 
         #endregion
