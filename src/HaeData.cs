@@ -213,25 +213,25 @@ namespace Valneria
         }
         public static DataTable Tarkista_varastopaikka(Int32 VarpaikkaID, String VarpaikkaNimi, String KausiID, ValneriaDBDataSetCE TvDBDataSet)
         {
-            DataTable gr = new DataTable();
-            gr.Columns.Add("VarpaikkaNimi", typeof(String));
-            gr.Columns.Add("TuoteID", typeof(String));
+            DataTable tulos = new DataTable();
+            tulos.Columns.Add("VarpaikkaNimi", typeof(String));
+            tulos.Columns.Add("TuoteID", typeof(String));
 
             // This filters the already loaded Kirjaus table of the passed data set and does not
             // query the database, so the caller must have filled it first.
-            string haku2 = "KausiID = '" + KausiID + "' AND " + "TuoteID > '-1' AND " + "VarastopaikkaID ='" + VarpaikkaID + "'";
+            string haku = "KausiID = '" + KausiID + "' AND " + "TuoteID > '-1' AND " + "VarastopaikkaID ='" + VarpaikkaID + "'";
 
-            DataRow[] foundRows2 = TvDBDataSet.Kirjaus.Select(haku2);
+            DataRow[] foundRows = TvDBDataSet.Kirjaus.Select(haku);
             // When the season has no entries at this location, the table comes back with its two
             // columns and no rows. CopyToDataTable would throw on an empty array, so this check
             // must stay in front of it.
-            if (foundRows2.Length > 0)
+            if (foundRows.Length > 0)
             {
                 //This method make datatable grouped by tuoteID and VarastpaikkaID and search and collec all the amounts
-                //1 Make single rows out of foundRows2
-                DataTable products1 = foundRows2.CopyToDataTable();
+                //1 Make single rows out of foundRows
+                DataTable products = foundRows.CopyToDataTable();
                 //2 Group this data by column names we need to group
-                var p2 = from row in products1.AsEnumerable()
+                var productGroups = from row in products.AsEnumerable()
                          group row by row.Field<int>("TuoteID") into grp
                          select new
                          {
@@ -239,27 +239,27 @@ namespace Valneria
 
                          };
                 //3 Make datarows from this output searching with group tuoteID
-                foreach (var innertable2 in p2)
+                foreach (var productGroup in productGroups)
                 {
-                    DataRow[] foundRows21 = products1.Select("TuoteID ='" + innertable2.TuoteID.ToString() + "'");
+                    DataRow[] productRows = products.Select("TuoteID ='" + productGroup.TuoteID.ToString() + "'");
 
                     Decimal tuloSumma = 0;
-                    for (int i = 0; i < foundRows21.Count(); i++)
+                    for (int i = 0; i < productRows.Count(); i++)
                     {
-                        String getEmptyTrue;
+                        String etuliite;
                         // Column 6 acts as the direction flag: false adds the amount from column 4
                         // as it is, anything else turns it into "-" + amount so the row subtracts.
                         // If the amount text already begins with a minus sign, the result "--n"
                         // makes Decimal.Parse throw.
-                        if (foundRows21[i][6].Equals(false))
+                        if (productRows[i][6].Equals(false))
                         {
-                            getEmptyTrue = "";
+                            etuliite = "";
                         }
                         else
                         {
-                            getEmptyTrue = "-";
+                            etuliite = "-";
                         }
-                        String summaString = getEmptyTrue + foundRows21[i][4].ToString();
+                        String summaString = etuliite + productRows[i][4].ToString();
                         // Decimal.Parse uses the current culture, so the amount's string form must
                         // match that culture's decimal separator. For example, "12,5" parses as
                         // 12.5 under Finnish settings.
@@ -271,13 +271,13 @@ namespace Valneria
                     // nets to exactly 0 is not.
                     if (tuloSumma < 0)
                     {
-                        gr.Rows.Add(VarpaikkaNimi.ToString(), innertable2.TuoteID.ToString());
+                        tulos.Rows.Add(VarpaikkaNimi, productGroup.TuoteID.ToString());
                     }
 
                 }
             }
 
-            return gr;
+            return tulos;
         }
     }
 }
