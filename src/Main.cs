@@ -39,11 +39,9 @@ namespace Valneria
             InitializeComponent();
 
             
-            string newPath = "";
-
             // DataDirectory must be set before any connection string containing |DataDirectory| is
             // opened. Both the upgrade below and HaeInitalData depend on it.
-            newPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Valneria Tuotevirtakirjanpito");
+            string newPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Valneria Tuotevirtakirjanpito");
             //Datahakemistoon polun määritys
             AppDomain.CurrentDomain.SetData(
             "DataDirectory",
@@ -119,9 +117,9 @@ namespace Valneria
             try
             {
                 myConnection.Open();
-                // SeId counts rows with YksikkoID 8. Zero rows means the hehtolitra unit has not
+                // lkm counts rows with YksikkoID 8. Zero rows means the hehtolitra unit has not
                 // been added yet.
-                int SeId = 0; //Kun on jo korjattu, ei palaa
+                int lkm = 0; //Kun on jo korjattu, ei palaa
                 string CheckQuery = "SELECT * FROM Yksikot WHERE (YksikkoID ='8')";
 
                 //New Command Line
@@ -130,12 +128,12 @@ namespace Valneria
 
                 while (soReader.Read())
                 {
-                    SeId++;
+                    lkm++;
 
                 }
                 soReader.Close();
 
-                if (SeId < 1)
+                if (lkm < 1)
                 {
 
 
@@ -167,29 +165,29 @@ namespace Valneria
             try
             {
                 myConnection.Open();
-                int SeId = 0; //Kun on jo korjattu, ei palaa
+                int lkm = 0; //Kun on jo korjattu, ei palaa
                 // Rows are renamed only when 'Taimenet' still exists, so running this on every
                 // start changes nothing after the first fix.
                 string CheckQuery = "SELECT * FROM Tuotekansiot WHERE (KansioNimi = 'Taimenet')";
 
                 //New Command Line
-                SqlCeCommand check_editor8 = new SqlCeCommand(CheckQuery, myConnection);
-                SqlCeDataReader soReader = check_editor8.ExecuteReader();
+                SqlCeCommand check_editor = new SqlCeCommand(CheckQuery, myConnection);
+                SqlCeDataReader soReader = check_editor.ExecuteReader();
 
                 while (soReader.Read())
                 {
-                    SeId++;
+                    lkm++;
 
                 }
                 soReader.Close();
 
-                if (SeId > 0)
+                if (lkm > 0)
                 {
 
 
                     //New Command Line
-                    SqlCeCommand editor8 = new SqlCeCommand(@"UPDATE Tuotekansiot SET KansioNimi = N'Taimet' WHERE (KansioNimi = N'Taimenet')", myConnection);
-                    editor8.ExecuteNonQuery();
+                    SqlCeCommand editor = new SqlCeCommand(@"UPDATE Tuotekansiot SET KansioNimi = N'Taimet' WHERE (KansioNimi = N'Taimenet')", myConnection);
+                    editor.ExecuteNonQuery();
                     
                 }
                 myConnection.Close();
