@@ -1054,7 +1054,7 @@ namespace Valneria
             PalautaBtn.Enabled = true;
             polkuBtn.Enabled = true;
 
-            string path = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal).ToString(), "ValneriaVarmuuskopiot");
+            string path = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "ValneriaVarmuuskopiot");
             DirectoryInfo dirs = new DirectoryInfo(path);
 
             try
