@@ -81,7 +81,7 @@ namespace Valneria
                 dataGridView1.EndEdit();
                 dataGridView1.Refresh();
             }
-            catch (Exception ec)
+            catch (Exception)
             {
                 taulu = null;
             }
@@ -194,7 +194,7 @@ namespace Valneria
                     // the name is free. The match ignores case but not surrounding spaces.
                     rivi = dataGridView1.Rows.Cast<DataGridViewRow>().Where(r => r.Cells["VarastopaikkaNimi"].Value.ToString().ToLower().Equals(VarpaikkaNimiTB.Text.ToLower())).First().Index;
                 }
-                catch (Exception ek)
+                catch (Exception)
                 {
                     rivi = -1;
                 }
@@ -214,7 +214,7 @@ namespace Valneria
                             this.Close();
                         }
                     }
-                    catch (Exception er)
+                    catch (Exception)
                     {
                         MessageBox.Show("Ongelmia ohjelmassa. Tietoja ei voitu tallentaa. Ole hyvä ja ota yhteyttä asiakastukeen.");
                     }
@@ -277,7 +277,7 @@ namespace Valneria
                             this.Close();
                         }
                     }
-                    catch (Exception er)
+                    catch (Exception)
                     {
                         MessageBox.Show("Järjestelmävirhe! Ole hyvä ja ota yhteyttä asiakastukeen");
                         this.Close();
@@ -317,7 +317,7 @@ namespace Valneria
                     int delid = Int32.Parse(VarpaikkaID.Text);
                     this.varastopaikatTableAdapter1.Delete(delid);
                 }
-                catch (Exception er)
+                catch (Exception)
                 {
                     MessageBox.Show("Järjestelmävirhe: varastopaikkaa ei voitu poistaa. Ole hyvä ja ota yhteys asiakastukeen");
                 }
