@@ -792,6 +792,7 @@ namespace Valneria
                 if (Re_label_TuoteID.Text.Length > 0)
                 {
                     tuoteUusiCB.Text = Re_label_TuoteID.Text;
+                    buttonPanel1.Enabled = tuoteUusiCB.SelectedIndex > 0;
                     UusiPmvPicker.Enabled = true;
                     uusilajiCB.Enabled = true;
                     uusiTositeMO.Enabled = true;

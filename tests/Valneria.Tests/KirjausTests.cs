@@ -58,7 +58,7 @@ namespace Valneria.Tests
         }
 
         [Fact]
-        public void Uusi_kirjaus_Mainin_ikkunana_tallentaa_oston_ja_sulkeutuu()
+        public void Uusi_kirjaus_Mainin_ikkunana_tallentaa_oston_pysyy_auki_ja_sulkeutuu()
         {
             Main main = null;
             Testi.Aja(() => { main = new Main(); main.Show(); Application.DoEvents(); });
@@ -75,10 +75,25 @@ namespace Valneria.Tests
             Assert.Equal("Lisäys", Testi.Kentta<ComboBox>(ikkuna, "uusilajiCB").Text);
             Testi.Kentta<ComboBox>(ikkuna, "VarastoComboBox").Text = "A";
             Testi.Kentta<TextBox>(ikkuna, "uusiMaara").Text = "5";
+            Testi.Kentta<CheckBox>(ikkuna, "cbLisaaUusi").Checked = true;
+            Assert.Empty(Testi.Aja(() => Testi.Klikkaa(ikkuna, "TallennaUusiKirjausBtn_Click")));
 
+            // Kept open, a folder pick reselects the saved product, which can then be saved again.
+            Testi.Kentta<ComboBox>(ikkuna, "tuoteKansiotCB").SelectedIndex = 1;
+            Testi.Klikkaa(ikkuna, "tuoteKansiotCB_SelectionChangeCommitted");
+            Assert.Equal("Ohra / luomu", Testi.Kentta<ComboBox>(ikkuna, "tuoteUusiCB").Text);
+            Assert.True(Testi.Kentta<Button>(ikkuna, "TallennaUusiKirjausBtn").Enabled);
+            selitteet.SelectedIndex = selitteet.Items.Cast<selitteetCB>().ToList().FindIndex(s => s.Display == "Käyttö");
+            Testi.Kentta<ComboBox>(ikkuna, "VarastoComboBox").Text = "A";
+            Testi.Kentta<TextBox>(ikkuna, "uusiMaara").Text = "50";
+            string virheet = Testi.Aja(() => Testi.Klikkaa(ikkuna, "TallennaUusiKirjausBtn_Click")).Single();
+            Assert.Contains("Tase ei saa olla negatiivinen", virheet);
+            Assert.Contains("Varasto (A) menee negatiiviseksi", virheet);
+            Testi.Kentta<TextBox>(ikkuna, "uusiMaara").Text = "3";
+            Testi.Kentta<CheckBox>(ikkuna, "cbLisaaUusi").Checked = false;
             Assert.Empty(Testi.Aja(() => Testi.Klikkaa(ikkuna, "TallennaUusiKirjausBtn_Click")));
             Application.DoEvents();
-            Assert.Equal(new[] { "Alkuvarasto|+10|A", "Osto|+5|A" }, Kirjaukset());
+            Assert.Equal(new[] { "Alkuvarasto|+10|A", "Osto|+5|A", "Käyttö|-3|A" }, Kirjaukset());
             Assert.True(ikkuna.IsDisposed);
             Assert.Contains(main, Application.OpenForms.Cast<Form>());
         }
